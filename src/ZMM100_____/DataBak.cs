@@ -773,7 +773,7 @@ namespace ZMM100UPTOOL.UI
 					if(Global.DeInfo.DeviceFirmType.Equals("1"))
                     {
 	                    filename = "business.dat";
-                        strResult = LinuxCMD.TelnetUserdataBak("backup","business",out reFileName);   
+                        strResult = LinuxCMD.TelnetUserdataBak("backup","business",ref reFileName);   
                     }else{
 	                    filename = "mtdblock";
 	                    DeviceAllDatFile("/mnt/mtdblock",ref ResourcePath);
@@ -783,7 +783,7 @@ namespace ZMM100UPTOOL.UI
                         }
 	                    
 	                    List<string> ResourcePathFaile = new List<string>();
-                        strResult=LinuxCMD.TelnetUploadFileEX(ResourcePath,out ResourcePathFaile,"/mnt",2, 0);
+                        strResult=LinuxCMD.TelnetUploadFileEX(ResourcePath,ref ResourcePathFaile,"/mnt",2, 0);
                         if(!strResult.Equals("0"))
                         {
 	                        Thread.Sleep(Global.SleepSeconds);
@@ -805,7 +805,7 @@ namespace ZMM100UPTOOL.UI
                     filename = "config.dat";
                     if(Global.DeInfo.DeviceFirmType.Equals("1"))
                     {
-                        strResult = LinuxCMD.TelnetUserdataBak("backup","config",out reFileName);
+                        strResult = LinuxCMD.TelnetUserdataBak("backup","config",ref reFileName);
                     }else{
 	                    string filepath ="options.cfg";
                         reFileName="options.cfg";
@@ -859,7 +859,7 @@ namespace ZMM100UPTOOL.UI
                         	strResult1="0";
                         	flag=true;
                         }else{
-	                        strResult1 = LinuxCMD.TelnetUploadFileEX(FilePath, out PhotoPath, photopath, 0, 0);
+	                        strResult1 = LinuxCMD.TelnetUploadFileEX(FilePath, ref PhotoPath, photopath, 0, 0);
 	                        if (!strResult1.Equals("0"))
 	                        {
 		                        if(strResult1.Equals("-1") || !Global.DeInfo.DeviceLoginStatus)
@@ -914,7 +914,7 @@ namespace ZMM100UPTOOL.UI
                         	strResult1="0";
                         	flag=true;
                         }else{
-	                        strResult1 = LinuxCMD.TelnetUploadFileEX(FilePath, out PhotoPath, "/mnt/mtdblock/data", 1, 0);
+	                        strResult1 = LinuxCMD.TelnetUploadFileEX(FilePath, ref PhotoPath, "/mnt/mtdblock/data", 1, 0);
 	                        if (!strResult1.Equals("0"))
 	                        {
 		                        if(strResult1.Equals("-1") || !Global.DeInfo.DeviceLoginStatus)
@@ -989,7 +989,7 @@ namespace ZMM100UPTOOL.UI
                 string attphotoname = "";  //考勤照片备份文件名
                 
                 //判断存储路径
-                if (myds_savePath.DirectoryPath.IndexOf(":") == -1)
+                if (!Path.IsPathRooted(myds_savePath.DirectoryPath))
                 {
 	               tmpstr = Language.LoadStrByName("SelectSavePath");
 					Global.ToolTipMessage.Show(tmpstr,this, this.Width / 2 - tmpstr.Length/2, this.Height / 2 , Global.ToolTipMessageSec);
@@ -1192,7 +1192,7 @@ namespace ZMM100UPTOOL.UI
                     if (LinuxCMD.TelnetGetDevDirectory(tmpstr).Equals("0"))
                     {
 						WaitFormService.SetWaitFormCaption(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("DirctPars"));
-                        FileParsing.DirParsEX(devdir, out Global.DevFirmPath);
+                        FileParsing.DirParsEX(devdir, ref Global.DevFirmPath);
                         
                         string bmppath = "bmp/";
                         string commonrespath = "commonres/";
@@ -1309,7 +1309,7 @@ namespace ZMM100UPTOOL.UI
                     if (LinuxCMD.TelnetGetDevDirectory(tmpstr).Equals("0"))
                     {
 		                WaitFormService.SetWaitFormCaption(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("DirctPars"));
-                        FileParsing.DirParsEX(devdir, out Global.DevFirmPath);
+                        FileParsing.DirParsEX(devdir, ref Global.DevFirmPath);
                        string Languagepath = "language/";
                         string adfiharevservice = "mtdblock/";
                         foreach (String key in Global.DevFirmPath.Keys)
@@ -1423,7 +1423,7 @@ namespace ZMM100UPTOOL.UI
                     if (LinuxCMD.TelnetGetDevDirectory(tmpstr).Equals("0"))
                     {
 		                WaitFormService.SetWaitFormCaption(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("DirctPars"));
-                        FileParsing.DirParsEX(devdir, out Global.DevFirmPath);
+                        FileParsing.DirParsEX(devdir, ref Global.DevFirmPath);
 
                         string Languagepath = "language/";
                         string adfiharevservice = "mtdblock/";
@@ -1565,7 +1565,7 @@ namespace ZMM100UPTOOL.UI
                     if (LinuxCMD.TelnetGetDevDirectory(cofilename).Equals("0"))
                     {
                         WaitFormService.SetWaitFormCaption(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("DirctPars"));
-                        FileParsing.DirParsEX(devdir, out Global.DevFirmPath);
+                        FileParsing.DirParsEX(devdir, ref Global.DevFirmPath);
                         //1支持的688系列
                         string wavpath = "wav/";
                         if(Global.DeInfo.DeviceFirmType.Equals("1"))
@@ -1681,7 +1681,7 @@ namespace ZMM100UPTOOL.UI
                     if (LinuxCMD.TelnetGetDevDirectory(cofilename).Equals("0"))
                     {
                         WaitFormService.SetWaitFormCaption(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("DirctPars"));
-                        FileParsing.DirParsEX(devdir, out Global.DevFirmPath);
+                        FileParsing.DirParsEX(devdir, ref Global.DevFirmPath);
                         foreach (String key in Global.DevFirmPath.Keys)
                         {
                             string PathName = key;
@@ -1769,7 +1769,7 @@ namespace ZMM100UPTOOL.UI
                 }
                 
                //判断存储路径
-                if (myds_savePathOther.DirectoryPath.IndexOf(":") == -1)
+                if (!Path.IsPathRooted(myds_savePathOther.DirectoryPath))
                 {
 	                tmpstr = Language.LoadStrByName("SelectSavePath");
 					Global.ToolTipMessage.Show(tmpstr,this, this.Width / 2 - tmpstr.Length/2, this.Height / 2 , Global.ToolTipMessageSec);
@@ -1885,7 +1885,7 @@ namespace ZMM100UPTOOL.UI
 					DeviceAllPic("/mnt/mtdblock",ref ResourcePath);
 				}
                 ResourcePath.RemoveAll(Res => Res.EndsWith("/"));
-                strResult=LinuxCMD.TelnetUploadFileEX(ResourcePath,out ResourcePathFaile,ftpPath,4, 0);
+                strResult=LinuxCMD.TelnetUploadFileEX(ResourcePath,ref ResourcePathFaile,ftpPath,4, 0);
                 if(!strResult.Equals("0"))
                 {
 	                if(strResult.Equals("-1") || !Global.DeInfo.DeviceLoginStatus)

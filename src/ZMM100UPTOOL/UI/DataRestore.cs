@@ -442,7 +442,7 @@ namespace ZMM100UPTOOL.UI
                     if (Global.DeInfo.DeviceFirmType.Equals("1"))
                     {
                         reFileName = "business.dat";
-                        if (myfs_userData.filePath.IndexOf(":") == -1)
+                        if (!Path.IsPathRooted(myfs_userData.filePath))
                         {
                             Thread.Sleep(Global.SleepSeconds);
                             WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("RestoreIng"), Language.LoadStrByName("NotChooseRestoreFiles"), 1);
@@ -457,7 +457,7 @@ namespace ZMM100UPTOOL.UI
                     else
                     {
                         reFileName = "mtdblock.tgz";
-                        if (myfs_userData.filePath.IndexOf(":") == -1)
+                        if (!Path.IsPathRooted(myfs_userData.filePath))
                         {
                             Thread.Sleep(Global.SleepSeconds);
                             WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("RestoreIng"), Language.LoadStrByName("NotChooseRestoreFiles"), 1);
@@ -474,7 +474,7 @@ namespace ZMM100UPTOOL.UI
                 if (mycb_userPhotoData.Checked)
                 {
                     reFileName = "userPhoto.tgz";
-                    if (myfs_userPhotoData.filePath.IndexOf(":") == -1)
+                    if (!Path.IsPathRooted(myfs_userPhotoData.filePath))
                     {
                         Thread.Sleep(Global.SleepSeconds);
                         WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("RestoreIng"), Language.LoadStrByName("NotChooseRestoreFiles"), 1);
@@ -490,7 +490,7 @@ namespace ZMM100UPTOOL.UI
                 if (mycb_cfgData.Checked)
                 {
                     reFileName = "config.dat";
-                    if (myfs_cfgData.filePath.IndexOf(":") == -1)
+                    if (!Path.IsPathRooted(myfs_cfgData.filePath))
                     {
                         Thread.Sleep(Global.SleepSeconds);
                         WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("RestoreIng"), Language.LoadStrByName("NotChooseRestoreFiles"), 1);
@@ -550,7 +550,7 @@ namespace ZMM100UPTOOL.UI
 
                     return;
                 }
-                if (myfs_restoreOther.filePath.IndexOf(":") == -1)
+                if (!Path.IsPathRooted(myfs_restoreOther.filePath))
                 {
                     String str = Language.LoadStrByName("NotChooseRestoreFiles");
                     Global.ToolTipMessage.Show(str, this, this.Width / 2 - str.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
@@ -570,7 +570,7 @@ namespace ZMM100UPTOOL.UI
                         string filePath = string.Empty;
                         if (System.IO.File.Exists(myfs_restoreOther.filePath))
                         {
-                            filePath = myfs_restoreOther.filePath.Substring(myfs_restoreOther.filePath.LastIndexOf("\\") + 1, myfs_restoreOther.filePath.Length - myfs_restoreOther.filePath.LastIndexOf("\\") - 1);
+                            filePath = Path.GetFileName(myfs_restoreOther.filePath);
                             System.IO.File.Copy(myfs_restoreOther.filePath, Global.DeInfo.TftpCFG[0].RootPath + "\\" + filePath, true);
                         }
 

@@ -763,7 +763,7 @@ namespace ZMM100UPTOOL.UI
             this.mtb_PWD = new ZMM100UPTOOL.myTextBox();
             this.mtb_user = new ZMM100UPTOOL.myTextBox();
             this.mtb_ip = new ZMM100UPTOOL.myTextBox();
-            this.myHead1 = new ZMM100UPTOOL.myHead();
+            this.myHead1 = new ZMM100UPTOOL.UI.myHead();
             this.SuspendLayout();
             //
             // bt_connect

@@ -1,0 +1,1 @@
+namespace zkemkeeper { public class CZKEMClass { } }
