@@ -369,34 +369,34 @@ namespace ZMM100UPTOOL.UI
             this.lbl_deviceName.AutoEllipsis = true;
             this.lbl_deviceName.Location = new System.Drawing.Point(10, 45);
             this.lbl_deviceName.Name = "lbl_deviceName";
-            this.lbl_deviceName.Size = new System.Drawing.Size(195, 18);
+            this.lbl_deviceName.Size = new System.Drawing.Size(190, 18);
             this.lbl_deviceName.TabIndex = 9;
             this.lbl_deviceName.Text = "Device name:";
             //
             // lbl_deviceFirmVer
             //
             this.lbl_deviceFirmVer.AutoEllipsis = true;
-            this.lbl_deviceFirmVer.Location = new System.Drawing.Point(210, 45);
+            this.lbl_deviceFirmVer.Location = new System.Drawing.Point(200, 45);
             this.lbl_deviceFirmVer.Name = "lbl_deviceFirmVer";
-            this.lbl_deviceFirmVer.Size = new System.Drawing.Size(195, 18);
+            this.lbl_deviceFirmVer.Size = new System.Drawing.Size(250, 18);
             this.lbl_deviceFirmVer.TabIndex = 10;
             this.lbl_deviceFirmVer.Text = "Firmware version:";
             //
             // lbl_deviceNumber
             //
             this.lbl_deviceNumber.AutoEllipsis = true;
-            this.lbl_deviceNumber.Location = new System.Drawing.Point(410, 45);
+            this.lbl_deviceNumber.Location = new System.Drawing.Point(450, 45);
             this.lbl_deviceNumber.Name = "lbl_deviceNumber";
-            this.lbl_deviceNumber.Size = new System.Drawing.Size(195, 18);
+            this.lbl_deviceNumber.Size = new System.Drawing.Size(185, 18);
             this.lbl_deviceNumber.TabIndex = 11;
             this.lbl_deviceNumber.Text = "Serial number:";
             //
             // lbl_deviceMAC
             //
             this.lbl_deviceMAC.AutoEllipsis = true;
-            this.lbl_deviceMAC.Location = new System.Drawing.Point(610, 45);
+            this.lbl_deviceMAC.Location = new System.Drawing.Point(635, 45);
             this.lbl_deviceMAC.Name = "lbl_deviceMAC";
-            this.lbl_deviceMAC.Size = new System.Drawing.Size(195, 18);
+            this.lbl_deviceMAC.Size = new System.Drawing.Size(170, 18);
             this.lbl_deviceMAC.TabIndex = 12;
             this.lbl_deviceMAC.Text = "MAC:";
             //
