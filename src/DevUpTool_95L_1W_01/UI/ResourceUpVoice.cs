@@ -472,7 +472,7 @@ namespace ZMM100UPTOOL.UI
                                 {
                                     System.IO.File.Delete(wavPath + "\\" + lsv_preparam.CheckedItems[i].SubItems[1].Text);
                                 }
-                                string moveState = FileClass.MoveFile(lsv_preparam.CheckedItems[i].SubItems[2].Text, wavPath, lsv_preparam.CheckedItems[i].SubItems[4].Text);
+                                string moveState = FileClass.MoveFile(lsv_preparam.CheckedItems[i].SubItems[2].Text, wavPath, lsv_preparam.CheckedItems[i].SubItems[1].Text);
                                 string sourcePath_t = "wavres";//目标文件
                                 string targetPath_t = "wavres.tgz";
                                 //打包文件

@@ -20,7 +20,7 @@ namespace ZMM100UPTOOL.classes
         /// </summary>
         public void SetWait(string caption, string text)
         {
-            this.Text = caption;
+            if (caption != null) this.Text = caption;
             lbl_text.Text = text;
             pb_loading.Image = Properties.Resources.loading;
             bt_ok.Visible = false;
