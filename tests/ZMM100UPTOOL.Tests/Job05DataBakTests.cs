@@ -1,0 +1,69 @@
+using System.IO;
+using Xunit;
+using ZMM100UPTOOL.UI;
+
+namespace ZMM100UPTOOL.Tests
+{
+    [Collection(Kit.Device)]
+    public class Job05DataBakTests
+    {
+        readonly DeviceFixture dev;
+        public Job05DataBakTests(DeviceFixture dev) { this.dev = dev; }
+
+        // Job 5, type 1: "select all" backs up business, config, user and attendance photos; nothing chosen and
+        // no folder chosen are refused first.
+        [Fact]
+        public void DataBak_Type1_BacksUpAllKinds()
+        {
+            dev.Use(1);
+            string dir = Kit.TempDir("bak1");
+            Kit.Ui(() =>
+            {
+                MainForm main = Kit.OpenMain();
+                Assert.Equal(Kit.Str("LoginConSeccese"), Kit.Login(main));
+                DataBak page = Kit.Page<DataBak>(main, "bt_dataBak");
+                Kit.Click(page, "bt_dataBak");
+                Assert.Equal(Kit.Str("SelectBackupOptions"), Kit.Tip());
+                Kit.Tick(page, "mycb_selectAll");
+                Kit.Click(page, "bt_dataBak");
+                Assert.Equal(Kit.Str("SelectSavePath"), Kit.Tip());
+                Kit.ChooseDir(page, "myds_savePath", dir);
+                Kit.Click(page, "bt_dataBak");
+                Assert.Equal(Kit.Str("BakupComplete"), Kit.Message());
+            });
+            foreach (string kind in new[] { "_business", "_config" })
+            {
+                string file = Path.Combine(dir, Kit.Sn1 + kind);
+                string first = File.ReadAllLines(file)[0];
+                Assert.True(first.Contains("ZK format") && first.Contains(Kit.Mac) && first.Contains(kind), first);
+            }
+            Kit.SameFiles(Kit.Unpack(Path.Combine(dir, Kit.Sn1 + "_business"), 1), Kit.Mtd, "data/user.dat", "data/attlog.dat");
+            Kit.SameFiles(Kit.Unpack(Path.Combine(dir, Kit.Sn1 + "_config"), 1), Kit.Mtd, "options.cfg");
+            Kit.SameFiles(Kit.Unpack(Path.Combine(dir, Kit.Sn1 + "_userPhoto.tgz")), Kit.Mtd + "/data/photo", "1.jpg", "2.jpg");
+            Kit.SameFiles(Kit.Unpack(Path.Combine(dir, Kit.Sn1 + "_AttendancePhoto.tgz")), Kit.Mtd + "/data/capture", "pass/1_20240102080000.jpg");
+        }
+
+        // Job 5, type 2: business tgz (.dat files and zkface.db), options.cfg and user photos.
+        [Fact]
+        public void DataBak_Type2_BacksUpBusinessConfigAndPhotos()
+        {
+            dev.Use(2);
+            string dir = Kit.TempDir("bak2");
+            Kit.Ui(() =>
+            {
+                MainForm main = Kit.OpenMain();
+                Assert.Equal(Kit.Str("LoginConSeccese"), Kit.Login(main));
+                DataBak page = Kit.Page<DataBak>(main, "bt_dataBak");
+                Kit.Tick(page, "mycb_userData");
+                Kit.Tick(page, "mycb_cfgData");
+                Kit.Tick(page, "mycb_userPhotoData");
+                Kit.ChooseDir(page, "myds_savePath", dir);
+                Kit.Click(page, "bt_dataBak");
+                Assert.Equal(Kit.Str("BakupComplete"), Kit.Message());
+            });
+            Kit.SameFiles(Kit.Unpack(Path.Combine(dir, Kit.Sn2 + "_business.tgz")), Kit.Mtd, "user.dat", "attlog.dat", "zkface.db");
+            Assert.Equal(File.ReadAllText(Kit.Mtd + "/options.cfg"), File.ReadAllText(Path.Combine(dir, Kit.Sn2 + "_options.cfg")));
+            Kit.SameFiles(Kit.Unpack(Path.Combine(dir, Kit.Sn2 + "_userPhoto.tgz")), Kit.Mtd + "/photo", "1.jpg", "2.jpg");
+        }
+    }
+}
