@@ -1032,7 +1032,7 @@ namespace ZMM100UPTOOL.UI
 
                 if (mycb_attphotoData.Checked == true)
                 {
-	                attphotoname = tmp.Trim() + "_AttendancePhto.tgz";
+	                attphotoname = tmp.Trim() + "_AttendancePhoto.tgz";
                     bakAttendancePhtoS = true;
                 }
 

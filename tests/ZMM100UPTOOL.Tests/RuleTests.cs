@@ -59,7 +59,7 @@ namespace ZMM100UPTOOL.Tests
             Assert.False(File.Exists(tmp + "u_b"));
             t.Close();
 
-            Kit.Ui(() => Kit.Login(Kit.OpenMain(), "bt_sysLogin"));
+            U.Ui(() => Kit.Login(Kit.OpenMain(), "bt_sysLogin"));
             Assert.Equal(Kit.Str("TFTPFileFailed"), LinuxCMD.TelnetUploadFile("missing.bin", "/mnt/mtdblock", 1));
             Assert.False(File.Exists(Kit.Mtd + "/missing.bin"));
             Assert.Equal(Kit.Str("TFTPFileFailed"), LinuxCMD.TelnetUploadFile("missing.bin", "/mnt/mtdblock", 0));
@@ -146,7 +146,7 @@ namespace ZMM100UPTOOL.Tests
         public void FunctionList_ConflictUnticks_NoLinkOrNothingTickedRefused()
         {
             dev.Use(1);
-            Kit.Ui(() =>
+            U.Ui(() =>
             {
                 MainForm main = Kit.OpenMain();
                 FunctionOnOffList verify = U.Lists(Kit.Page<Panel>(main, "bt_function"))[1];
@@ -169,7 +169,7 @@ namespace ZMM100UPTOOL.Tests
         [Fact]
         public void ParamCfg_RefusesExistingSignOrName()
         {
-            Kit.Ui(() =>
+            U.Ui(() =>
             {
                 U.InDialog<ParamCFG>(() => Kit.Click(Kit.OpenMain(), "bt_paramCfg"), f =>
                 {
@@ -191,7 +191,7 @@ namespace ZMM100UPTOOL.Tests
             dev.Use(1);
             string dir = Kit.TempDir("pictures");
             string small = U.Bmp(dir + "/small.bmp", 8, 8);
-            Kit.Ui(() =>
+            U.Ui(() =>
             {
                 MainForm main = Kit.OpenMain();
                 Kit.Login(main);
@@ -222,7 +222,7 @@ namespace ZMM100UPTOOL.Tests
             foreach (int type in new[] { 1, 2 })
             {
                 dev.Use(type);
-                Kit.Ui(() =>
+                U.Ui(() =>
                 {
                     MainForm main = Kit.OpenMain();
                     Kit.Login(main, "bt_sysLogin");
@@ -259,7 +259,7 @@ namespace ZMM100UPTOOL.Tests
             string firm = Kit.TempDir("firm") + "/mtdblock";
             U.Bmp(Directory.CreateDirectory(firm + "/bmp").FullName + "/logo.bmp", 16, 8);
             U.Wav(firm + "/wav/0.wav", 0x40);
-            Kit.Ui(() =>
+            U.Ui(() =>
             {
                 MainForm main = Kit.OpenMain();
                 Kit.Login(main, "bt_sysLogin");

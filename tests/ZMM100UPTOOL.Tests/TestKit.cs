@@ -26,7 +26,19 @@ namespace ZMM100UPTOOL.Tests
     {
         public int Type { get; private set; }
 
-        public DeviceFixture() { Use(1, true); }
+        // one test run at a time on this machine uses the device: held while a flock child runs (ends with this process)
+        readonly Process lockHolder;
+
+        public DeviceFixture()
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("flock", Path.Combine(Path.GetTempPath(), "zmm100-device.lock") + " -c 'echo locked; cat'");
+            psi.UseShellExecute = false;
+            psi.RedirectStandardInput = true;
+            psi.RedirectStandardOutput = true;
+            lockHolder = Process.Start(psi);
+            lockHolder.StandardOutput.ReadLine();
+            Use(1, true);
+        }
 
         /// <summary>Call first in each test: restarts the device when its type differs (or fresh: always, with its
         /// files laid anew) and resets the program to a fresh start (no SDK link, no telnet session).</summary>
@@ -44,6 +56,8 @@ namespace ZMM100UPTOOL.Tests
         {
             Kit.Logout();
             Kit.Sh(Kit.Repo + "/stubs/device/stop");
+            lockHolder.StandardInput.Close();
+            lockHolder.WaitForExit();
         }
     }
 
