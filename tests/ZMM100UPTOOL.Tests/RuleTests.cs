@@ -209,6 +209,36 @@ namespace ZMM100UPTOOL.Tests
             });
         }
 
+        // Type 2 voices: listed from the device's wavres.tgz and played from it; a replacement goes back in a rebuilt
+        // wavres.tgz.
+        [Fact]
+        public void Voices_Type2_PlayedAndReplacedThroughWavresTgz()
+        {
+            dev.Use(2);
+            string wav = U.Wav(Kit.TempDir("voices2") + "/new.wav", 0x77);
+            U.Ui(() =>
+            {
+                MainForm main = Kit.OpenMain();
+                Kit.Login(main);
+                ResourceUpVoice page = Kit.Page<ResourceUpVoice>(main, "bt_voice");
+                ListView lv = Kit.Get<ListView>(page, "lsv_preparam");
+                Assert.Equal(new[] { "0.wav", "1.wav", "2.wav", "E_0.wav", "E_1.wav", "E_2.wav", "S_0.wav", "S_1.wav", "S_2.wav", "key.wav" },
+                    lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).OrderBy(n => n, StringComparer.Ordinal));
+                ListViewItem e1 = lv.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "E_1.wav");
+                U.Select(e1);
+                Assert.Contains("PlaySound ", U.Stderr(() => Kit.Click(page, "bt_voicePlay")));
+
+                U.ChooseNext(wav);
+                e1.Checked = true;
+                Kit.Click(page, "bt_voiceUp");
+                Assert.Equal(Kit.Str("UpComplete") + "," + Kit.Str("ParamSetSuccess"), Kit.Message());
+            });
+            string got = Kit.TempDir("voices2-got");
+            Kit.Sh("tar -xzf " + Kit.Mtd + "/wavres.tgz -C " + got);
+            Assert.Equal(File.ReadAllBytes(wav), File.ReadAllBytes(got + "/wav/E_1.wav"));
+            Assert.Equal(10, Directory.GetFiles(got + "/wav").Length);
+        }
+
         // File-select checks: DataRestore (type 1: header "ZK format" + kind, the config's MAC; photos .tgz;
         // type 2: user data .tgz, configuration .cfg) and the voice pack (.tgz); a refused file is not kept.
         [Fact]
@@ -280,8 +310,8 @@ namespace ZMM100UPTOOL.Tests
                     U.Press(Kit.Get<myRadioButton>(f, "myrb_languageSel"));
                     Assert.Equal(new[] { "mtdblock/language/" }, nodes());
 
-                    Kit.ChooseDir(f, "myds_firmPath", firm);
                     U.Press(Kit.Get<myRadioButton>(f, "myrb_localSel"));
+                    Kit.ChooseDir(f, "myds_firmPath", firm);
                     U.Press(Kit.Get<myRadioButton>(f, "myrb_pictureSel"));
                     Assert.Equal(new[] { firm + "/bmp" }, nodes());
                 });
