@@ -44,7 +44,7 @@ namespace ZMM100UPTOOL.UI
             this.TextRefresh();
             if (File.Exists(path))
             {
-                image = (Bitmap)System.Drawing.Image.FromFile(path);
+                image = (Bitmap)System.Drawing.Image.FromFile(path.Replace('\\', Path.DirectorySeparatorChar));
                 if ((image.Width > this.pb_show.Width) || (image.Height > this.pb_show.Height))
                 {
                     this.pb_show.SizeMode = PictureBoxSizeMode.Zoom;

@@ -15,10 +15,9 @@ using ZMM100UPTOOL.UI.MyTool;
 namespace ZMM100UPTOOL.Tests
 {
     [Collection(Kit.Device)]
-    public class RuleTests
+    public class RuleTests : DeviceTests
     {
-        readonly DeviceFixture dev;
-        public RuleTests(DeviceFixture dev) { this.dev = dev; }
+        public RuleTests(DeviceFixture dev) : base(dev) { }
 
         #region Telnet and command tables
         // WaitForEx: 0 when the ok text comes, 1 when the fail text comes, 2 on time-out and on a closed session.
@@ -214,7 +213,7 @@ namespace ZMM100UPTOOL.Tests
         [Fact]
         public void Voices_Type2_PlayedAndReplacedThroughWavresTgz()
         {
-            dev.Use(2);
+            Change(2);
             string wav = U.Wav(Kit.TempDir("voices2") + "/new.wav", 0x77);
             U.Ui(() =>
             {

@@ -262,7 +262,7 @@ namespace ZMM100UPTOOL.UI
                 string str3 = "images";
                 string str4 = "adpic";
 
-                int nPos1 = dir.LastIndexOf(@"\");
+                int nPos1 = dir.LastIndexOf(Path.DirectorySeparatorChar);
                 string sTr1 = dir.Remove(0, nPos1);
 
                 if (Global.DeInfo.DeviceFirmType.Equals("1"))
@@ -376,7 +376,7 @@ namespace ZMM100UPTOOL.UI
                 {
                     string str1 = "language";
 
-                    int nPos1 = dir.LastIndexOf(@"\");
+                    int nPos1 = dir.LastIndexOf(Path.DirectorySeparatorChar);
                     string sTr1 = dir.Remove(0, nPos1);
 
                     if (sTr1.LastIndexOf(str1) != -1)
@@ -822,12 +822,12 @@ namespace ZMM100UPTOOL.UI
                             //获取指定文件夹下的所有文件夹及文件存储的数组
                             foreach (string dir in dirs)
                             {
-                                treeView1.Nodes.Add(dir, dir.Remove(0, dir.LastIndexOf(@"\") + 1));
+                                treeView1.Nodes.Add(dir, dir.Remove(0, dir.LastIndexOf(Path.DirectorySeparatorChar) + 1));
                             }
                             string[] Files = System.IO.Directory.GetFiles(firmPath);
                             foreach (string sFile in Files)
                             {
-                                treeView1.Nodes.Add(sFile, sFile.Remove(0, sFile.LastIndexOf(@"\") + 1));
+                                treeView1.Nodes.Add(sFile, sFile.Remove(0, sFile.LastIndexOf(Path.DirectorySeparatorChar) + 1));
                             }
                         }
                     }
@@ -917,7 +917,7 @@ namespace ZMM100UPTOOL.UI
                             foreach (DirectoryInfo info in nextDir)
                             {
                                 TreeNode node = new TreeNode(info.FullName);
-                                tNode.Nodes.Add(node.Text, node.Text.Remove(0, node.Text.LastIndexOf(@"\") + 1));
+                                tNode.Nodes.Add(node.Text, node.Text.Remove(0, node.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1));
                                 BStreeNode(info, n, node);
                             }
                         }
@@ -929,7 +929,7 @@ namespace ZMM100UPTOOL.UI
                             foreach (FileInfo file in files)
                             {
                                 TreeNode fileNode = new TreeNode(file.FullName);
-                                tNode.Nodes.Add(fileNode.Text, fileNode.Text.Remove(0, fileNode.Text.LastIndexOf(@"\") + 1));
+                                tNode.Nodes.Add(fileNode.Text, fileNode.Text.Remove(0, fileNode.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1));
                             }
                         }
                     }
@@ -968,7 +968,7 @@ namespace ZMM100UPTOOL.UI
                 //获取指定文件夹下的所有文件夹及文件存储的数组
                 foreach (string dir in dirs)
                 {
-                    treeView1.Nodes.Add(dir, dir.Remove(0, dir.LastIndexOf(@"\") + 1));
+                    treeView1.Nodes.Add(dir, dir.Remove(0, dir.LastIndexOf(Path.DirectorySeparatorChar) + 1));
                     int a = treeView1.Nodes.IndexOfKey(dir);
                     BStreeNode(new DirectoryInfo(dir), 1, treeView1.Nodes[a]);
 
@@ -977,7 +977,7 @@ namespace ZMM100UPTOOL.UI
                 string[] Files = System.IO.Directory.GetFiles(path);
                 foreach (string sFile in Files)
                 {
-                    treeView1.Nodes.Add(sFile, sFile.Remove(0, sFile.LastIndexOf(@"\") + 1));
+                    treeView1.Nodes.Add(sFile, sFile.Remove(0, sFile.LastIndexOf(Path.DirectorySeparatorChar) + 1));
 
                 }
             }
