@@ -58,7 +58,7 @@ namespace ZMM100UPTOOL.Tests
             Assert.False(File.Exists(tmp + "u_b"));
             t.Close();
 
-            U.Ui(() => Kit.Login(Kit.OpenMain(), "bt_sysLogin"));
+            Kit.Ui(() => Kit.Login(Kit.OpenMain(), "bt_sysLogin"));
             Assert.Equal(Kit.Str("TFTPFileFailed"), LinuxCMD.TelnetUploadFile("missing.bin", "/mnt/mtdblock", 1));
             Assert.False(File.Exists(Kit.Mtd + "/missing.bin"));
             Assert.Equal(Kit.Str("TFTPFileFailed"), LinuxCMD.TelnetUploadFile("missing.bin", "/mnt/mtdblock", 0));
@@ -145,7 +145,7 @@ namespace ZMM100UPTOOL.Tests
         public void FunctionList_ConflictUnticks_NoLinkOrNothingTickedRefused()
         {
             dev.Use(1);
-            U.Ui(() =>
+            Kit.Ui(() =>
             {
                 MainForm main = Kit.OpenMain();
                 FunctionOnOffList verify = U.Lists(Kit.Page<Panel>(main, "bt_function"))[1];
@@ -168,7 +168,7 @@ namespace ZMM100UPTOOL.Tests
         [Fact]
         public void ParamCfg_RefusesExistingSignOrName()
         {
-            U.Ui(() =>
+            Kit.Ui(() =>
             {
                 U.InDialog<ParamCFG>(() => Kit.Click(Kit.OpenMain(), "bt_paramCfg"), f =>
                 {
@@ -190,7 +190,7 @@ namespace ZMM100UPTOOL.Tests
             dev.Use(1);
             string dir = Kit.TempDir("pictures");
             string small = U.Bmp(dir + "/small.bmp", 8, 8);
-            U.Ui(() =>
+            Kit.Ui(() =>
             {
                 MainForm main = Kit.OpenMain();
                 Kit.Login(main);
@@ -215,7 +215,7 @@ namespace ZMM100UPTOOL.Tests
         {
             Change(2);
             string wav = U.Wav(Kit.TempDir("voices2") + "/new.wav", 0x77);
-            U.Ui(() =>
+            Kit.Ui(() =>
             {
                 MainForm main = Kit.OpenMain();
                 Kit.Login(main);
@@ -251,7 +251,7 @@ namespace ZMM100UPTOOL.Tests
             foreach (int type in new[] { 1, 2 })
             {
                 dev.Use(type);
-                U.Ui(() =>
+                Kit.Ui(() =>
                 {
                     MainForm main = Kit.OpenMain();
                     Kit.Login(main, "bt_sysLogin");
@@ -288,7 +288,7 @@ namespace ZMM100UPTOOL.Tests
             string firm = Kit.TempDir("firm") + "/mtdblock";
             U.Bmp(Directory.CreateDirectory(firm + "/bmp").FullName + "/logo.bmp", 16, 8);
             U.Wav(firm + "/wav/0.wav", 0x40);
-            U.Ui(() =>
+            Kit.Ui(() =>
             {
                 MainForm main = Kit.OpenMain();
                 Kit.Login(main, "bt_sysLogin");

@@ -189,7 +189,11 @@ namespace ZMM100UPTOOL.Tests
                 CloseWait();
                 throw new TimeoutException("the program did not come back within " + seconds + " s (an unanswered dialog?)");
             }
-            if (error != null) error.Throw();
+            if (error != null)
+            {
+                ui = null; // a dialog that failed to open leaves Mono's thread state broken: the next test gets a new UI thread
+                error.Throw();
+            }
         }
 
         static Form[] OpenForms()
