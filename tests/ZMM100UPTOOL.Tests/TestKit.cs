@@ -186,7 +186,6 @@ namespace ZMM100UPTOOL.Tests
             {
                 ui.Abort();
                 ui = null;
-                CloseWait();
                 throw new TimeoutException("the program did not come back within " + seconds + " s (an unanswered dialog?)");
             }
             if (error != null)
@@ -198,20 +197,15 @@ namespace ZMM100UPTOOL.Tests
 
         static Form[] OpenForms()
         {
-            for (int i = 0; ; i++)
-            {
-                try { return Application.OpenForms.Cast<Form>().ToArray(); }
-                catch (InvalidOperationException) { if (i > 10) throw; }
-            }
+            return Application.OpenForms.Cast<Form>().ToArray();
         }
 
         static void CloseAll()
         {
-            foreach (Form f in OpenForms().Where(f => f.Name != "WaitForm"))
+            foreach (Form f in OpenForms())
             {
                 try { f.Close(); f.Dispose(); } catch (Exception) { }
             }
-            CloseWait();
         }
         #endregion
 
@@ -403,15 +397,9 @@ namespace ZMM100UPTOOL.Tests
         {
             string m = ZMM100UPTOOL.classes.WaitFormService.LastMessage;
             ZMM100UPTOOL.classes.WaitFormService.LastMessage = "";
-            CloseWait();
-            return m;
-        }
-
-        static void CloseWait()
-        {
             Form w = OpenForms().FirstOrDefault(f => f.Name == "WaitForm");
-            if (w == null) return;
-            try { w.Invoke((Action)w.Close); } catch (Exception) { }
+            if (w != null) w.Close();
+            return m;
         }
 
         /// <summary>Text of the program's last tool tip message (Global.ToolTipMessage), then cleared.</summary>

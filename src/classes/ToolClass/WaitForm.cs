@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace ZMM100UPTOOL.classes
 {
     /// <summary>
-    /// 等待窗口(由WaitFormService在独立线程中显示)
+    /// 等待窗口(由WaitFormService在调用者的UI线程中显示)
     /// </summary>
     public class WaitForm : Form
     {

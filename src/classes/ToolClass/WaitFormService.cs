@@ -1,16 +1,14 @@
 using System;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace ZMM100UPTOOL.classes
 {
     /// <summary>
-    /// 等待窗口服务:窗口在独立的UI线程中运行,调用线程忙时也能刷新
+    /// 等待窗口服务:窗口在调用者的UI线程中显示,每次更新后用Application.DoEvents()刷新
     /// </summary>
     public static class WaitFormService
     {
-        private static readonly object locker = new object();
         private static WaitForm waitForm;
         /// <summary>
         /// 最近一次的最终消息
@@ -22,37 +20,23 @@ namespace ZMM100UPTOOL.classes
         /// </summary>
         public static void CreateWaitFormEX(Size size, Point location, Control owner, string caption, string text)
         {
-            lock (locker)
+            if (waitForm == null || waitForm.IsDisposed)
             {
-                if (Invoke(f => f.SetWait(caption, text))) return;
-                ManualResetEvent shown = new ManualResetEvent(false);
-                Thread t = new Thread(() =>
-                {
-                    WaitForm f = new WaitForm();
-                    f.SetWait(caption, text);
-                    if (size.IsEmpty)
-                        f.StartPosition = FormStartPosition.CenterScreen;
-                    else
-                        f.Location = new Point(location.X + (size.Width - f.Width) / 2, location.Y + (size.Height - f.Height) / 2);
-                    f.Shown += (s, e) => shown.Set();
-                    f.FormClosed += (s, e) => { if (waitForm == f) waitForm = null; };
-                    waitForm = f;
-                    Application.Run(f);
-                    shown.Set();
-                });
-                t.IsBackground = true;
-                t.SetApartmentState(ApartmentState.STA);
-                t.Start();
-                shown.WaitOne(5000);
+                waitForm = new WaitForm();
+                if (size.IsEmpty)
+                    waitForm.StartPosition = FormStartPosition.CenterScreen;
+                else
+                    waitForm.Location = new Point(location.X + (size.Width - waitForm.Width) / 2, location.Y + (size.Height - waitForm.Height) / 2);
+                waitForm.Show(owner);
             }
+            SetWaitFormCaption(caption, text);
         }
 
         public static void SetWaitFormCaption(string caption, string text)
         {
-            lock (locker)
-            {
-                Invoke(f => f.SetWait(caption, text));
-            }
+            if (waitForm == null || waitForm.IsDisposed) return;
+            waitForm.SetWait(caption, text);
+            Application.DoEvents();
         }
 
         /// <summary>
@@ -60,30 +44,12 @@ namespace ZMM100UPTOOL.classes
         /// </summary>
         public static void SetWaitFormCaptionEX(string caption, string text, int mode)
         {
-            lock (locker)
-            {
-                LastMessage = text;
-                if (mode == 1)
-                    Invoke(f => f.SetFinal(caption, text));
-                else if (mode == 2)
-                    Invoke(f => f.Close());
-            }
-        }
-
-        //在等待窗口线程中执行,窗口不存在返回false
-        private static bool Invoke(Action<WaitForm> action)
-        {
-            WaitForm f = waitForm;
-            if (f == null || f.IsDisposed || !f.IsHandleCreated) return false;
-            try
-            {
-                f.Invoke(action, f);
-                return true;
-            }
-            catch (Exception)
-            {
-                return false;
-            }
+            LastMessage = text;
+            if (waitForm == null || waitForm.IsDisposed) return;
+            if (mode == 1)
+                waitForm.SetFinal(caption, text);
+            else if (mode == 2)
+                waitForm.Close();
         }
     }
 }
