@@ -336,6 +336,10 @@ namespace ZMM100UPTOOL.UI
                                 {
                                     FunSelectParmT.Add(t);
                                 }
+                                else
+                                {
+                                    FunSelectParmT[FunSelectParmT.FindIndex(FunSelectParm => FunSelectParm.FunName == myrbs.FunctionName)] = t;
+                                }
                                 //提示添加选择项成功
                                 end_str_3 = Language.LoadStrByName("AddSuccess");
                                 Global.ToolTipMessage.Show(end_str_3, this, this.Width / 2 - end_str_3.Length / 2, this.Height / 2, Global.ToolTipMessageSec);

@@ -945,6 +945,8 @@ namespace ZMM100UPTOOL.UI
             catch(Exception ex) 
             {
                 SaveLog.WriteLog2File(ZMM100UPTOOL.Program.GetLogPath(), "bakUserData()>>>" + ex.ToString());
+                Thread.Sleep(Global.SleepSeconds);
+                WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("DataBackup"), Language.LoadStrByName("Failed"),1);
             }
         }
         

@@ -32,7 +32,7 @@ namespace ZMM100UPTOOL.Tests
         }
 
         // Job 2 refusals: empty IP, illegal IP, comm password with letters, wrong comm password (-6),
-        // wrong telnet password, TFTP address that is not this machine's (opens TFTPSet).
+        // wrong telnet password, TFTP address that is not this machine's (opens TFTPSet), a setting that fails.
         [Fact]
         public void Connect_RefusesBadInput()
         {
@@ -58,6 +58,11 @@ namespace ZMM100UPTOOL.Tests
                 try { Assert.Equal(Kit.Str("ConIpError"), Kit.LoginWith(l, "bt_connect")); }
                 finally { File.WriteAllText(cfg, cfgText); }
                 Assert.True(tftpSetOpened);
+
+                // a setting that fails the connect part way (an SDK port that is no number) is a failure, not a success
+                Global.iniFiles.WriteString("CONFIG", "SdkPort", "43 70");
+                try { Assert.Equal(Kit.Str("ConFailed"), Kit.LoginWith(l, "bt_connect")); }
+                finally { Global.iniFiles.WriteString("CONFIG", "SdkPort", "4370"); }
             });
         }
     }

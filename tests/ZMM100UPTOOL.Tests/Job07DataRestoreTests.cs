@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using ZMM100UPTOOL.UI;
@@ -12,7 +13,8 @@ namespace ZMM100UPTOOL.Tests
         public Job07DataRestoreTests(DeviceFixture dev) { this.dev = dev; }
 
         // Job 7: job 5's backups (user data, configuration, user photos) go back to the device; "yes" to the reboot
-        // question restarts it (telnet sessions end). A file of the wrong kind is refused by the file-select check.
+        // question restarts it (telnet sessions end). A file of the wrong kind is refused by the file-select check; a
+        // part that fails is shown as failed.
         [Fact]
         public void DataRestore_PutsBackupBackAndReboots()
         {
@@ -51,6 +53,21 @@ namespace ZMM100UPTOOL.Tests
                 Assert.False(Global.DeInfo.DeviceLoginStatus);
                 own.Send("echo al\"\"ive");
                 Assert.NotEqual(0, own.WaitFor("alive", 3));
+
+                // a damaged configuration backup (right header, no archive) beside good user data: its failure is
+                // shown, and no reboot is offered
+                string damaged = Path.Combine(dir, "damaged_config");
+                File.WriteAllText(damaged, File.ReadLines(Path.Combine(dir, Kit.Sn1 + "_config")).First() + "\nno archive\n");
+                Kit.Login(main);
+                page = Kit.Page<DataRestore>(main, "bt_dataRestore");
+                Kit.Tick(page, "mycb_userData");
+                Kit.ChooseFile(page, "myfs_userData", Path.Combine(dir, Kit.Sn1 + "_business"));
+                Kit.Tick(page, "mycb_cfgData");
+                Kit.ChooseFile(page, "myfs_cfgData", damaged);
+                asked = Kit.Answer(DialogResult.Yes);
+                Kit.Click(page, "bt_restore");
+                Assert.Equal(new[] { Kit.Str("RestoreDataAttention") }, asked);
+                Assert.Equal(Kit.Str("UnpackFailure"), Kit.Message());
             });
             Kit.SameFiles(orig, Kit.Mtd, changed);
         }

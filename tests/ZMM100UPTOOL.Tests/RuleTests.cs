@@ -300,8 +300,12 @@ namespace ZMM100UPTOOL.Tests
                     Assert.Equal(Kit.Str("FirmDirectoryPath"), Kit.Tip());
                     Assert.Empty(nodes());
 
+                    // device files with no listing cached: the listing is fetched, the local folder chosen before stays
+                    Kit.ChooseDir(f, "myds_firmPath", firm);
+                    Global.DevFirmPath.Clear();
                     U.Press(Kit.Get<myRadioButton>(f, "myrb_deviceSel"));
                     Assert.Contains("mtdblock/options.cfg", nodes());
+                    Assert.True(File.Exists(firm + "/wav/0.wav"));
                     U.Press(Kit.Get<myRadioButton>(f, "myrb_pictureSel"));
                     Assert.Equal(new[] { "mtdblock/bmp/", "mtdblock/commonres/" }, nodes());
                     U.Press(Kit.Get<myRadioButton>(f, "myrb_wavSel"));

@@ -463,7 +463,12 @@ namespace ZMM100UPTOOL.UI
                                 //移动(替换)必须升级文件到Tftp目录 相对路径
                                string moveState= FileClass.MoveFile(lsv_preparam.CheckedItems[i].SubItems[2].Text, Global.DeInfo.TftpCFG[0].RootPath,
                                     lsv_preparam.CheckedItems[i].SubItems[4].Text);
-                                TelnetUPReplaceVoiceFile(lsv_preparam.CheckedItems[i].SubItems[4].Text);
+                                if (!moveState.Equals("0") || !TelnetUPReplaceVoiceFile(lsv_preparam.CheckedItems[i].SubItems[4].Text).Equals("0"))
+                                {
+                                    Thread.Sleep(Global.SleepSeconds);
+                                    WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("DataProcessing"), Language.LoadStrByName("Failed"), 1);
+                                    return;
+                                }
                             }
                             else
                             {
@@ -473,6 +478,12 @@ namespace ZMM100UPTOOL.UI
                                     System.IO.File.Delete(wavPath + "\\" + lsv_preparam.CheckedItems[i].SubItems[1].Text);
                                 }
                                 string moveState = FileClass.MoveFile(lsv_preparam.CheckedItems[i].SubItems[2].Text, wavPath, lsv_preparam.CheckedItems[i].SubItems[1].Text);
+                                if (!moveState.Equals("0"))
+                                {
+                                    Thread.Sleep(Global.SleepSeconds);
+                                    WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("DataProcessing"), Language.LoadStrByName("Failed"), 1);
+                                    return;
+                                }
                                 string sourcePath_t = "wavres";//目标文件
                                 string targetPath_t = "wavres.tgz";
                                 //打包文件

@@ -375,8 +375,13 @@ namespace ZMM100UPTOOL.UI
                         if (lsv_preparam.CheckedItems[i].Checked)
                         {
                             bool flag = false;
-                            FileClass.MoveFile(lsv_preparam.CheckedItems[i].SubItems[2].Text, Global.DeInfo.TftpCFG[0].RootPath, lsv_preparam.CheckedItems[i].SubItems[1].Text);
-                            TelnetUPReplacePictureFile(lsv_preparam.CheckedItems[i].SubItems[1].Text,lsv_preparam.CheckedItems[i].SubItems[3].Text);
+                            if (!FileClass.MoveFile(lsv_preparam.CheckedItems[i].SubItems[2].Text, Global.DeInfo.TftpCFG[0].RootPath, lsv_preparam.CheckedItems[i].SubItems[1].Text).Equals("0")
+                                || !TelnetUPReplacePictureFile(lsv_preparam.CheckedItems[i].SubItems[1].Text,lsv_preparam.CheckedItems[i].SubItems[3].Text).Equals("0"))
+                            {
+                                Thread.Sleep(Global.SleepSeconds);
+                                WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("DataProcessing"), Language.LoadStrByName("UpFailed"), 1);
+                                return;
+                            }
                         }
                     }
                     Thread.Sleep(Global.SleepSeconds);
@@ -392,6 +397,8 @@ namespace ZMM100UPTOOL.UI
             catch (Exception exception)
             {
                 SaveLog.WriteLog2File(Program.GetLogPath(), "bt_pictureUp_Click()>>>" + exception);
+                Thread.Sleep(Global.SleepSeconds);
+                WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("DataProcessing"), Language.LoadStrByName("UpFailed"), 1);
             }
         }
 

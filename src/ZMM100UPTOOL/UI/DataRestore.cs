@@ -285,6 +285,7 @@ namespace ZMM100UPTOOL.UI
                                 {
                                     Thread.Sleep(Global.SleepSeconds);
                                     WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("DataRestore"), Language.LoadStrByName("FileUpload") + Language.LoadStrByName("Failed") + (int.Parse(stateMessage2) * 5).ToString(), 1);
+                                    return;
                                 }
                             }
                         }
@@ -380,13 +381,13 @@ namespace ZMM100UPTOOL.UI
                     attenPhoStr = "0";
                 }
 
-                if ((bakUserDataS && businessStr.Equals("0")) || (bakUserPhtoS && attenPhoStr.Equals("0")) || (bakDeviceCfgInfoS && cfgData.Equals("0")))
+                if ((!bakUserDataS || businessStr.Equals("0")) && (!bakUserPhtoS || attenPhoStr.Equals("0")) && (!bakDeviceCfgInfoS || cfgData.Equals("0")))
                 {
                     this.Invoke(myInvokeBak, new object[] { "0", "0", "3", "null" });
                 }
                 else
                 {
-                    this.Invoke(myInvokeBak, new object[] { "0", "0", "4", "null" });
+                    this.Invoke(myInvokeBak, new object[] { !bakUserDataS || businessStr.Equals("0") ? cfgData : businessStr, "0", "0", "null" });
                 }
             }
             catch (Exception e2)

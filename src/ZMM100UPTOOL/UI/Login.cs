@@ -367,7 +367,7 @@ namespace ZMM100UPTOOL.UI
             {
                 SaveLog.WriteLog2File(Program.GetLogPath(), "bt_connect_Click()>>>" + ex.ToString());
                 Thread.Sleep(Global.SleepSeconds);
-                WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("Con"), Language.LoadStrByName("LoginConSeccese"), 2);
+                WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("Con"), Language.LoadStrByName("ConFailed"), 1);
             }
         }
 

@@ -87,14 +87,17 @@ namespace ZMM100UPTOOL
 
         private static void Transfer(IPAddress ip, IPEndPoint remote, string root, string name, bool read)
         {
-            string path = Path.Combine(root, name.Replace('\\', '/').TrimStart('/').Replace('/', Path.DirectorySeparatorChar));
+            string path = Path.GetFullPath(Path.Combine(root, name.Replace('\\', '/').TrimStart('/').Replace('/', Path.DirectorySeparatorChar)));
             try
             {
                 using (UdpClient udp = new UdpClient(new IPEndPoint(ip, 0)))
                 {
                     udp.Client.ReceiveTimeout = 3000;
                     udp.Connect(remote);
-                    if (read)
+                    //名字须留在根目录内
+                    if (!path.StartsWith(Path.GetFullPath(root).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.Ordinal))
+                        SendError(udp, 2, "Access violation");
+                    else if (read)
                         SendFile(udp, path);
                     else
                         ReceiveFile(udp, path);

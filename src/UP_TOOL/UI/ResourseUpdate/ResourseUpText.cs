@@ -176,7 +176,9 @@ namespace ZMM100UPTOOL.UI
                         //下载文件
                         if (TelnetDownReplaceTextFile(fielpath).Equals("0"))
                         {
-                            keyList = Language.ReadInfoFromFile(Global.DeInfo.TftpCFG[0].RootPath + "\\" + fielpath.Replace("/", "\\"), Encoding.Default);
+                            keyList = Language.ReadInfoFromFile(Global.DeInfo.TftpCFG[0].RootPath + "\\" + fielpath.Replace("/", "\\"),
+                                mycb_languageStypeSel.myTextSign.Equals("S") || mycb_languageStypeSel.myTextSign.Equals("B") ||
+                                mycb_languageStypeSel.myTextSign.Equals("A") || mycb_languageStypeSel.myTextSign.Equals("H") ? Encoding.Default : Encoding.UTF8);
                             if (keyList != null)
                             {
                                 KeyD.Clear();

@@ -578,7 +578,7 @@ namespace ZMM100UPTOOL.UI
                         {
                             if (Directory.Exists(firmPath))
                             {
-                                Directory.Delete(firmPath, true);
+                                firmPath = string.Empty;
                             }
 
                             classes.WaitFormService.SetWaitFormCaption(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("DirctPars"));
