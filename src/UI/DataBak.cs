@@ -25,7 +25,7 @@ namespace ZMM100UPTOOL.UI
 	
 	public class DataBak : System.Windows.Forms.UserControl
 	{
-		public delegate void MyInvokeBak(string str1,string fileName,string bakOrRestore,string reFileName);
+		public delegate void MyInvokeBak(string strResult,string fileName,string bakOrRestore,string reFileName);
 		
 		
 		private PictureBox pb_userData;
@@ -64,7 +64,7 @@ namespace ZMM100UPTOOL.UI
 		private System.ComponentModel.IContainer components = null;
 		private System.Collections.Generic.List<string> ResourcePath = new System.Collections.Generic.List<string>();
         private System.Collections.Generic.List<string> ResourcePathFaile = new System.Collections.Generic.List<string>();
-		private string tmp = "";
+		private string deviceId = "";
 		
 		public DataBak()
 		{
@@ -584,17 +584,17 @@ namespace ZMM100UPTOOL.UI
                             {
                                 if (System.IO.File.Exists(Global.DeInfo.TftpCFG[0].RootPath + "\\" + "backup\\" + reFileName))
                                 {
-                                    if (System.IO.File.Exists(myds_savePath.DirectoryPath.ToString() + "\\" + reFileName))
+                                    if (System.IO.File.Exists(myds_savePath.DirectoryPath + "\\" + reFileName))
                                     {
-                                        System.IO.File.Delete(myds_savePath.DirectoryPath.ToString() + "\\" + reFileName);
+                                        System.IO.File.Delete(myds_savePath.DirectoryPath + "\\" + reFileName);
                                     }
                                     try {
-                                        File.Move(Global.DeInfo.TftpCFG[0].RootPath + "\\" + "backup" + "\\" + reFileName, myds_savePath.DirectoryPath.ToString() + "\\" + reFileName);
+                                        File.Move(Global.DeInfo.TftpCFG[0].RootPath + "\\" + "backup" + "\\" + reFileName, myds_savePath.DirectoryPath + "\\" + reFileName);
                                     } catch(Exception e) {
                                         try {
                                             Thread.Sleep(1000);
                                             SaveLog.WriteLog2File(ZMM100UPTOOL.Program.GetLogPath(), "UpdateBakForm()>>> 1 Move error "+e.ToString());
-                                            File.Move(Global.DeInfo.TftpCFG[0].RootPath + "\\" + "backup" + "\\" + reFileName, myds_savePath.DirectoryPath.ToString() + "\\" + reFileName);
+                                            File.Move(Global.DeInfo.TftpCFG[0].RootPath + "\\" + "backup" + "\\" + reFileName, myds_savePath.DirectoryPath + "\\" + reFileName);
                                         }
                                         catch(Exception el) {
                                             SaveLog.WriteLog2File(ZMM100UPTOOL.Program.GetLogPath(), "UpdateBakForm()>>> 2 Move error "+el.ToString());
@@ -616,21 +616,21 @@ namespace ZMM100UPTOOL.UI
 	                            if (System.IO.File.Exists(Global.DeInfo.TftpCFG[0].RootPath + "\\" + reFileName))
 	                            {
 	                            	if(string.IsNullOrEmpty(Global.DeInfo.DeviceNumber)){
-		                                tmp = Global.DeInfo.DeviceMAC.Replace(":","");
+		                                deviceId = Global.DeInfo.DeviceMAC.Replace(":","");
 	                            	}else{
-	                            		tmp = Global.DeInfo.DeviceNumber;
+	                            		deviceId = Global.DeInfo.DeviceNumber;
 	                            	}
-	                                if (System.IO.File.Exists(myds_savePath.DirectoryPath.ToString() + "\\" + tmp+"_"+reFileName))
+	                                if (System.IO.File.Exists(myds_savePath.DirectoryPath + "\\" + deviceId+"_"+reFileName))
 	                                {
-	                                    System.IO.File.Delete(myds_savePath.DirectoryPath.ToString() + "\\" + tmp + "_" +reFileName);
+	                                    System.IO.File.Delete(myds_savePath.DirectoryPath + "\\" + deviceId + "_" +reFileName);
 	                                }
 	                                try {
-	                                    File.Move(Global.DeInfo.TftpCFG[0].RootPath + "\\" + reFileName, myds_savePath.DirectoryPath.ToString() + "\\" + tmp+"_"+reFileName);
+	                                    File.Move(Global.DeInfo.TftpCFG[0].RootPath + "\\" + reFileName, myds_savePath.DirectoryPath + "\\" + deviceId+"_"+reFileName);
 	                               } catch(Exception e) {
 		                               try {
 		                               		SaveLog.WriteLog2File(ZMM100UPTOOL.Program.GetLogPath(), "UpdateBakForm()>>> 1 Move error"+e.ToString());
                                             Thread.Sleep(1000);
-		                               		File.Move(Global.DeInfo.TftpCFG[0].RootPath + "\\" + reFileName, myds_savePath.DirectoryPath.ToString() + "\\" + tmp+"_"+reFileName);
+		                               		File.Move(Global.DeInfo.TftpCFG[0].RootPath + "\\" + reFileName, myds_savePath.DirectoryPath + "\\" + deviceId+"_"+reFileName);
 		                               } 
 		                               catch(Exception el) {
 			                               SaveLog.WriteLog2File(ZMM100UPTOOL.Program.GetLogPath(), "UpdateBakForm()>>> 2 Move error"+el.ToString()); 
@@ -670,11 +670,11 @@ namespace ZMM100UPTOOL.UI
                                 }
 
                                 if(string.IsNullOrEmpty(Global.DeInfo.DeviceNumber)){
-                                	tmp = Global.DeInfo.DeviceMAC.Replace(":","");
+                                	deviceId = Global.DeInfo.DeviceMAC.Replace(":","");
 	                            }else{
-	                            	tmp = Global.DeInfo.DeviceNumber;
+	                            	deviceId = Global.DeInfo.DeviceNumber;
 	                            }
-                                ICSharp.CreateTarGZ(myds_savePath.DirectoryPath.ToString() + "\\" + tmp + utype, Global.DeInfo.TftpCFG[0].RootPath + "\\" + fileName);
+                                ICSharp.CreateTarGZ(myds_savePath.DirectoryPath + "\\" + deviceId + utype, Global.DeInfo.TftpCFG[0].RootPath + "\\" + fileName);
                                 Thread.Sleep(500);
                                 System.IO.Directory.Delete(Global.DeInfo.TftpCFG[0].RootPath + "\\" + fileName, true);
                             }
@@ -807,9 +807,8 @@ namespace ZMM100UPTOOL.UI
                     {
                         strResult = LinuxCMD.TelnetUserdataBak("backup","config",ref reFileName);
                     }else{
-	                    string filepath ="options.cfg";
                         reFileName="options.cfg";
-                        strResult = LinuxCMD.TelnetUploadFile(filepath, "/mnt/mtdblock", 0);
+                        strResult = LinuxCMD.TelnetUploadFile("options.cfg", "/mnt/mtdblock", 0);
                     }
                     this.Invoke(myInvokeBak, new object[] { strResult, filename, "0",reFileName});
                     if (!strResult.Equals("0"))
@@ -843,23 +842,22 @@ namespace ZMM100UPTOOL.UI
                     }
                     
                     string strResult1 ="0" ;
-                    bool flag=false;
+                    bool noPhotos=false;
                     if(strResult.Equals("0"))//方便临时修改
                     {
                     	//解析导出的txt文件
-                        string strUserPhotoPath = Global.DeInfo.TftpCFG[0].RootPath + "\\" + filename;
+                        string fileListPath = Global.DeInfo.TftpCFG[0].RootPath + "\\" + filename;
                         WaitFormService.SetWaitFormCaption(Language.LoadStrByName("UserPhoto"), Language.LoadStrByName("DirctPars"));
                         List<string> FilePath = new List<string>();
-                        List<string> PhotoPath = new List<string>();
-                        List<string> ResourcePathFaile = new List<string>();
+                        List<string> failedFiles = new List<string>();
                         
-                        FileParsing.FileParsEX(strUserPhotoPath, out FilePath);
+                        FileParsing.FileParsEX(fileListPath, out FilePath);
                         if(FilePath.Count==0)
                         {
                         	strResult1="0";
-                        	flag=true;
+                        	noPhotos=true;
                         }else{
-	                        strResult1 = LinuxCMD.TelnetUploadFileEX(FilePath, ref PhotoPath, photopath, 0, 0);
+	                        strResult1 = LinuxCMD.TelnetUploadFileEX(FilePath, ref failedFiles, photopath, 0, 0);
 	                        if (!strResult1.Equals("0"))
 	                        {
 		                        if(strResult1.Equals("-1") || !Global.DeInfo.DeviceLoginStatus)
@@ -879,7 +877,7 @@ namespace ZMM100UPTOOL.UI
                         return;
                     }
                     
-                    if(flag && !bakAttendancePhtoS){
+                    if(noPhotos && !bakAttendancePhtoS){
                     	return;
                     }
                 }
@@ -899,22 +897,21 @@ namespace ZMM100UPTOOL.UI
                     //没有找到现有的光标指令，先打压缩包
                     strResult = LinuxCMD.TelnetBakUserDate(filename, "/mnt/mtdblock/data", linuxfilename);
                     strResult1 ="0" ;
-                    bool flag=false;
+                    bool noPhotos=false;
                     if (strResult.Equals("0"))
                     {
                         //解析导出的txt文件
-                        string strUserPhotoPath = Global.DeInfo.TftpCFG[0].RootPath + "\\" + filename;
+                        string fileListPath = Global.DeInfo.TftpCFG[0].RootPath + "\\" + filename;
                         WaitFormService.SetWaitFormCaption(Language.LoadStrByName("AttPhoto"), Language.LoadStrByName("DirctPars"));
                         List<string> FilePath = new List<string>();
-                        List<string> PhotoPath = new List<string>();
-                        List<string> ResourcePathFaile = new List<string>();
-                        FileParsing.FileParsEX(strUserPhotoPath, out FilePath);
+                        List<string> failedFiles = new List<string>();
+                        FileParsing.FileParsEX(fileListPath, out FilePath);
                         if(FilePath.Count==0)
                         {
                         	strResult1="0";
-                        	flag=true;
+                        	noPhotos=true;
                         }else{
-	                        strResult1 = LinuxCMD.TelnetUploadFileEX(FilePath, ref PhotoPath, "/mnt/mtdblock/data", 1, 0);
+	                        strResult1 = LinuxCMD.TelnetUploadFileEX(FilePath, ref failedFiles, "/mnt/mtdblock/data", 1, 0);
 	                        if (!strResult1.Equals("0"))
 	                        {
 		                        if(strResult1.Equals("-1") || !Global.DeInfo.DeviceLoginStatus)
@@ -934,7 +931,7 @@ namespace ZMM100UPTOOL.UI
                         return;
                     }
                     
-                    if(flag)
+                    if(noPhotos)
                     {
                     	return;
                     }
@@ -1000,17 +997,17 @@ namespace ZMM100UPTOOL.UI
                 
                 //判断备份文件名，是否有重名文件
                 if(string.IsNullOrEmpty(Global.DeInfo.DeviceNumber)){
-                	tmp = Global.DeInfo.DeviceMAC.Replace(":","");
+                	deviceId = Global.DeInfo.DeviceMAC.Replace(":","");
 	            }else{
-	            	tmp = Global.DeInfo.DeviceNumber;
+	            	deviceId = Global.DeInfo.DeviceNumber;
 	            }
 				
                 if (mycb_userData.Checked == true)
                 {
                     if(Global.DeInfo.DeviceFirmType.Equals("1")){
-                    	filename = tmp.Trim() + "_business";
+                    	filename = deviceId.Trim() + "_business";
                     }else{
-                    	filename = tmp.Trim() + "_business.tgz";
+                    	filename = deviceId.Trim() + "_business.tgz";
                     }
                     bakUserDataS = true;
                 }
@@ -1018,9 +1015,9 @@ namespace ZMM100UPTOOL.UI
                 if (mycb_cfgData.Checked == true)
                 {
                 	if(Global.DeInfo.DeviceFirmType.Equals("1")){
-                		cfgname = tmp.Trim() + "_config";
+                		cfgname = deviceId.Trim() + "_config";
                 	}else{
-                		cfgname = tmp.Trim() + "_options.cfg"; 
+                		cfgname = deviceId.Trim() + "_options.cfg"; 
                 	}
                     
                     bakDeviceCfgInfoS = true;
@@ -1028,35 +1025,35 @@ namespace ZMM100UPTOOL.UI
 
                 if (mycb_userPhotoData.Checked == true)
                 {
-                    photoname = tmp.Trim() + "_userPhoto.tgz";
+                    photoname = deviceId.Trim() + "_userPhoto.tgz";
                     bakUserPhtoS = true;
                 }
 
                 if (mycb_attphotoData.Checked == true)
                 {
-	                attphotoname = tmp.Trim() + "_AttendancePhoto.tgz";
+	                attphotoname = deviceId.Trim() + "_AttendancePhoto.tgz";
                     bakAttendancePhtoS = true;
                 }
 
                 //弹出选择存储文件路径的弹窗
                 
-                bool existflg1 = (mycb_userData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath.ToString() + "\\" + filename));
-                bool existflg2 = (mycb_cfgData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath.ToString() + "\\" + cfgname));
-                bool existflg3 = (mycb_userPhotoData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath.ToString() + "\\" + photoname));
-                bool existflg4 = (mycb_attphotoData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath.ToString() + "\\" + attphotoname));
+                bool existflg1 = (mycb_userData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath + "\\" + filename));
+                bool existflg2 = (mycb_cfgData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath + "\\" + cfgname));
+                bool existflg3 = (mycb_userPhotoData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath + "\\" + photoname));
+                bool existflg4 = (mycb_attphotoData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath + "\\" + attphotoname));
 
                 if (existflg1 || existflg2 || existflg3 || existflg4)
                 {
                     if (DialogResult.Yes == MessageBox.Show(this, Language.LoadStrByName("UpgradeFileAlreadyExists"), Language.LoadStrByName("Attention"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1))
                     {
                         if (existflg1)
-                            System.IO.File.Delete(myds_savePath.DirectoryPath.ToString() + "\\" + filename);
+                            System.IO.File.Delete(myds_savePath.DirectoryPath + "\\" + filename);
                         if (existflg2)
-                            System.IO.File.Delete(myds_savePath.DirectoryPath.ToString() + "\\" + cfgname);
+                            System.IO.File.Delete(myds_savePath.DirectoryPath + "\\" + cfgname);
                         if (existflg3)
-                            System.IO.File.Delete(myds_savePath.DirectoryPath.ToString() + "\\" + photoname);
+                            System.IO.File.Delete(myds_savePath.DirectoryPath + "\\" + photoname);
                         if (existflg4)
-                            System.IO.File.Delete(myds_savePath.DirectoryPath.ToString() + "\\" + attphotoname);
+                            System.IO.File.Delete(myds_savePath.DirectoryPath + "\\" + attphotoname);
                     }
                     else
                     {
@@ -1070,23 +1067,23 @@ namespace ZMM100UPTOOL.UI
                             this.myds_savePath.DirectoryPath = fd.SelectedPath;
                         }
                         //判断备份文件名，是否有重名文件
-                        existflg1 = (mycb_userData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath.ToString() + "\\" + filename));
-                        existflg2 = (mycb_cfgData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath.ToString() + "\\" + cfgname));
-                        existflg3 = (mycb_userPhotoData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath.ToString() + "\\" + photoname));
-                        existflg4 = (mycb_attphotoData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath.ToString() + "\\" + attphotoname));
+                        existflg1 = (mycb_userData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath + "\\" + filename));
+                        existflg2 = (mycb_cfgData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath + "\\" + cfgname));
+                        existflg3 = (mycb_userPhotoData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath + "\\" + photoname));
+                        existflg4 = (mycb_attphotoData.Checked == true) && (System.IO.File.Exists(myds_savePath.DirectoryPath + "\\" + attphotoname));
 
                         if (existflg1 || existflg2 || existflg3 || existflg4)
                         {
                             if (DialogResult.Yes == MessageBox.Show(this, Language.LoadStrByName("UpgradeFileAlreadyExists"), Language.LoadStrByName("Attention"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1))
                             {
                                 if (existflg1)
-                                    System.IO.File.Delete(myds_savePath.DirectoryPath.ToString() + "\\" + filename);
+                                    System.IO.File.Delete(myds_savePath.DirectoryPath + "\\" + filename);
                                 if (existflg2)
-                                    System.IO.File.Delete(myds_savePath.DirectoryPath.ToString() + "\\" + cfgname);
+                                    System.IO.File.Delete(myds_savePath.DirectoryPath + "\\" + cfgname);
                                 if (existflg3)
-                                    System.IO.File.Delete(myds_savePath.DirectoryPath.ToString() + "\\" + photoname);
+                                    System.IO.File.Delete(myds_savePath.DirectoryPath + "\\" + photoname);
                                 if (existflg4)
-                                    System.IO.File.Delete(myds_savePath.DirectoryPath.ToString() + "\\" + attphotoname);
+                                    System.IO.File.Delete(myds_savePath.DirectoryPath + "\\" + attphotoname);
                             }
                             else
                             {
@@ -1123,7 +1120,7 @@ namespace ZMM100UPTOOL.UI
         {
             try
             {
-                string tmpath = "/mnt/";
+                string mntPath = "/mnt/";
                 ResourcePath.Clear();
                 if (Global.DevFirmPath.Count > 0)
                 {
@@ -1139,7 +1136,7 @@ namespace ZMM100UPTOOL.UI
                         {
 	                        if ((PathName.IndexOf(bmppath)>0 || PathName.IndexOf(commonrespath)>0) && !PathName.Contains("miniguires"))
 	                        {
-	                            String FileName = Global.DevFirmPath[PathName].ToString();
+	                            String FileName = Global.DevFirmPath[PathName];
 	                            if (!string.IsNullOrEmpty(FileName))
 	                            {
 	                                string[] strtmp = FileName.Split(new char[] { ',' });
@@ -1150,7 +1147,7 @@ namespace ZMM100UPTOOL.UI
 	                                    {
 	                                        if (!temp.EndsWith("/"))
 	                                        {
-	                                            ResourcePath.Add(tmpath + PathName + temp);
+	                                            ResourcePath.Add(mntPath + PathName + temp);
 	                                        }
 	                                    }
 	                                }
@@ -1162,7 +1159,7 @@ namespace ZMM100UPTOOL.UI
                         {
                         	if ((PathName.IndexOf(imagespath) > 0 || PathName.IndexOf(adpicpath) > 0) && !PathName.Contains("minigui3.0"))
                         	{
-	                            String FileName = Global.DevFirmPath[PathName].ToString();
+	                            String FileName = Global.DevFirmPath[PathName];
 	                            if (!string.IsNullOrEmpty(FileName))
 	                            {
 	                                string[] strtmp = FileName.Split(new char[] { ',' });
@@ -1173,7 +1170,7 @@ namespace ZMM100UPTOOL.UI
 	                                    {
 	                                        if (!temp.EndsWith("/"))
 	                                        {
-	                                            ResourcePath.Add(tmpath + PathName + temp);
+	                                            ResourcePath.Add(mntPath + PathName + temp);
 	                                        }
 	                                    }
 	                                }
@@ -1208,7 +1205,7 @@ namespace ZMM100UPTOOL.UI
 							{
 		                        if ((PathName.IndexOf(bmppath)>0 || PathName.IndexOf(commonrespath)>0) && !PathName.Contains("miniguires"))
 		                        {
-		                            String FileName = Global.DevFirmPath[PathName].ToString();
+		                            String FileName = Global.DevFirmPath[PathName];
 		                            if (!string.IsNullOrEmpty(FileName))
 		                            {
 		                                string[] strtmp = FileName.Split(new char[] { ',' });
@@ -1219,7 +1216,7 @@ namespace ZMM100UPTOOL.UI
 		                                    {
 		                                        if (!temp.EndsWith("/"))
 		                                        {
-		                                            ResourcePath.Add(tmpath + PathName + temp);
+		                                            ResourcePath.Add(mntPath + PathName + temp);
 		                                        }
 		                                    }
 		                                }
@@ -1228,7 +1225,7 @@ namespace ZMM100UPTOOL.UI
 		                    }else{
 	                        	if ((PathName.IndexOf(imagespath)>0 ||PathName.IndexOf(adpicpath)>0 ) && !PathName.Contains("minigui3.0"))
 	                        	{
-		                            String FileName = Global.DevFirmPath[PathName].ToString();
+		                            String FileName = Global.DevFirmPath[PathName];
 		                            if (!string.IsNullOrEmpty(FileName))
 		                            {
 		                                string[] strtmp = FileName.Split(new char[] { ',' });
@@ -1239,7 +1236,7 @@ namespace ZMM100UPTOOL.UI
 		                                    {
 		                                        if (!temp.EndsWith("/"))
 		                                        {
-		                                            ResourcePath.Add(tmpath + PathName + temp);
+		                                            ResourcePath.Add(mntPath + PathName + temp);
 		                                        }
 		                                    }
 		                                }
@@ -1265,12 +1262,12 @@ namespace ZMM100UPTOOL.UI
         private void DeviceAllLanguageEx(string path, ref List<string> ResourcePath) {
         	try
             {
-				string tmpath = "/mnt/";
+				string mntPath = "/mnt/";
                 ResourcePath.Clear();
                 if (Global.DevFirmPath.Count > 0)
                 {
 	                string Languagepath  ="language/";
-                    string adfiharevservice = "mtdblock/";
+                    string mtdblockPath = "mtdblock/";
                     foreach (String key in Global.DevFirmPath.Keys)
                     {
                         string PathName = key;
@@ -1279,21 +1276,21 @@ namespace ZMM100UPTOOL.UI
                         {
 	                        if (PathName.EndsWith(Languagepath))
 	                        {
-	                            ResourcePath.Add(tmpath+PathName);
+	                            ResourcePath.Add(mntPath+PathName);
 	                        }
                         }//ZC30H,ZK30-H
                         else
                         {
-                        	if (PathName.EndsWith(adfiharevservice) )
+                        	if (PathName.EndsWith(mtdblockPath) )
                         	{
-		                        String FileName = Global.DevFirmPath[PathName].ToString();
+		                        String FileName = Global.DevFirmPath[PathName];
 	                            string[] strtmp = FileName.Split(new char[] { ',' });
 	                            foreach (string item in strtmp)
 	                            {
 	                                string temp = item;
 	                                if (temp.Contains("LANGUAGE."))
 	                                {
-	                                    ResourcePath.Add(tmpath + PathName + temp);
+	                                    ResourcePath.Add(mntPath + PathName + temp);
 	                                }
 	                            }
                             }
@@ -1313,7 +1310,7 @@ namespace ZMM100UPTOOL.UI
 		                WaitFormService.SetWaitFormCaption(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("DirctPars"));
                         FileParsing.DirParsEX(devdir, ref Global.DevFirmPath);
                        string Languagepath = "language/";
-                        string adfiharevservice = "mtdblock/";
+                        string mtdblockPath = "mtdblock/";
                         foreach (String key in Global.DevFirmPath.Keys)
                         {
                             string PathName = key;
@@ -1322,21 +1319,21 @@ namespace ZMM100UPTOOL.UI
 	                        {
 		                        if (PathName.EndsWith(Languagepath))
 		                        {
-		                            ResourcePath.Add(tmpath + PathName);
+		                            ResourcePath.Add(mntPath + PathName);
 		                        }
 	                        }//ZC30H,ZK30-H
 	                        else
 	                        {
-	                        	if (PathName.EndsWith(adfiharevservice) )
+	                        	if (PathName.EndsWith(mtdblockPath) )
 	                        	{
-			                        String FileName = Global.DevFirmPath[PathName].ToString();
+			                        String FileName = Global.DevFirmPath[PathName];
 		                            string[] strtmp = FileName.Split(new char[] { ',' });
 		                            foreach (string item in strtmp)
 		                            {
 		                                string temp = item;
 		                                if (temp.Contains("LANGUAGE.") && !temp.EndsWith("/"))
 		                                {
-		                                    ResourcePath.Add(tmpath + PathName + temp);
+		                                    ResourcePath.Add(mntPath + PathName + temp);
 		                                }
 		                            }
 	                            }
@@ -1361,12 +1358,12 @@ namespace ZMM100UPTOOL.UI
         private void DeviceAllLanguage(string path,ref List<string> ResourcePath) {
         	try
             {
-				string tmpath = "/mnt/";
+				string mntPath = "/mnt/";
                 ResourcePath.Clear();
                 if (Global.DevFirmPath.Count > 0)
                 {
 	                string Languagepath  ="language/";
-                    string adfiharevservice = "mtdblock/";
+                    string mtdblockPath = "mtdblock/";
                     foreach (String key in Global.DevFirmPath.Keys)
                     {
                         string PathName = key;
@@ -1375,7 +1372,7 @@ namespace ZMM100UPTOOL.UI
                         {
 	                        if (PathName.IndexOf(Languagepath)>0 )
 	                        {
-	                            String FileName = Global.DevFirmPath[PathName].ToString();
+	                            String FileName = Global.DevFirmPath[PathName];
 	                            if (!string.IsNullOrEmpty(FileName))
 	                            {
 	                                string[] strtmp = FileName.Split(new char[] { ',' });
@@ -1386,7 +1383,7 @@ namespace ZMM100UPTOOL.UI
 	                                    {
 	                                        if (!temp.EndsWith("/"))
 	                                        {
-	                                            ResourcePath.Add(tmpath + PathName + temp);
+	                                            ResourcePath.Add(mntPath + PathName + temp);
 	                                        }
 	                                    }
 	                                }
@@ -1395,9 +1392,9 @@ namespace ZMM100UPTOOL.UI
                         }//ZC30H,ZK30-H
                         else
                         {
-                        	if (PathName.EndsWith(adfiharevservice) )
+                        	if (PathName.EndsWith(mtdblockPath) )
                         	{
-		                        String FileName = Global.DevFirmPath[PathName].ToString();
+		                        String FileName = Global.DevFirmPath[PathName];
 	                            string[] strtmp = FileName.Split(new char[] { ',' });
 	                            foreach (string item in strtmp)
 	                            {
@@ -1406,7 +1403,7 @@ namespace ZMM100UPTOOL.UI
 	                                {
 	                                    if (!temp.EndsWith("/"))
 	                                    {
-	                                        ResourcePath.Add(tmpath + PathName + temp);
+	                                        ResourcePath.Add(mntPath + PathName + temp);
 	                                    }
 	                                }
 	                            }
@@ -1428,7 +1425,7 @@ namespace ZMM100UPTOOL.UI
                         FileParsing.DirParsEX(devdir, ref Global.DevFirmPath);
 
                         string Languagepath = "language/";
-                        string adfiharevservice = "mtdblock/";
+                        string mtdblockPath = "mtdblock/";
                         foreach (String key in Global.DevFirmPath.Keys)
                         {
                             string PathName = key;
@@ -1437,7 +1434,7 @@ namespace ZMM100UPTOOL.UI
 	                        {
 		                        if (PathName.IndexOf(Languagepath)>0 )
 		                        {
-		                            String FileName = Global.DevFirmPath[PathName].ToString();
+		                            String FileName = Global.DevFirmPath[PathName];
 		                            if (!string.IsNullOrEmpty(FileName))
 		                            {
 		                                string[] strtmp = FileName.Split(new char[] { ',' });
@@ -1448,7 +1445,7 @@ namespace ZMM100UPTOOL.UI
 		                                    {
 		                                        if (!temp.EndsWith("/"))
 		                                        {
-		                                            ResourcePath.Add(tmpath + PathName + temp);
+		                                            ResourcePath.Add(mntPath + PathName + temp);
 		                                        }
 		                                    }
 		                                }
@@ -1457,9 +1454,9 @@ namespace ZMM100UPTOOL.UI
 		                    }//ZC30H,ZK30-H
 		                    else
 		                    {
-		                    	if (PathName.EndsWith(adfiharevservice) )
+		                    	if (PathName.EndsWith(mtdblockPath) )
 		                    	{
-			                        String FileName = Global.DevFirmPath[PathName].ToString();
+			                        String FileName = Global.DevFirmPath[PathName];
 		                            string[] strtmp = FileName.Split(new char[] { ',' });
 		                            foreach (string item in strtmp)
 		                            {
@@ -1468,7 +1465,7 @@ namespace ZMM100UPTOOL.UI
 		                                {
 		                                    if (!temp.EndsWith("/"))
 		                                    {
-		                                        ResourcePath.Add(tmpath + PathName + temp);
+		                                        ResourcePath.Add(mntPath + PathName + temp);
 		                                    }
 		                                }
 		                            }
@@ -1497,7 +1494,7 @@ namespace ZMM100UPTOOL.UI
             
             try
             {
-				string tmpath = "/mnt/";
+				string mntPath = "/mnt/";
                 ResourcePath.Clear();
                 if (Global.DevFirmPath.Count > 0)
                 {
@@ -1510,7 +1507,7 @@ namespace ZMM100UPTOOL.UI
                             string PathName = key;
                             if (PathName.IndexOf(wavpath)>0 )
                             {
-                                String FileName = Global.DevFirmPath[PathName].ToString();
+                                String FileName = Global.DevFirmPath[PathName];
                                 if (!string.IsNullOrEmpty(FileName))
                                 {
                                     string[] strtmp = FileName.Split(new char[] { ',' });
@@ -1521,7 +1518,7 @@ namespace ZMM100UPTOOL.UI
                                         {
                                             if (!temp.EndsWith("/"))
                                             {
-                                                ResourcePath.Add(tmpath + PathName + temp);
+                                                ResourcePath.Add(mntPath + PathName + temp);
                                             }
                                         }
                                     }
@@ -1537,7 +1534,7 @@ namespace ZMM100UPTOOL.UI
                             string PathName = key;
                             if (PathName.EndsWith("mtdblock/"))
                             {
-                                String FileName = Global.DevFirmPath[PathName].ToString();
+                                String FileName = Global.DevFirmPath[PathName];
                                 if (!string.IsNullOrEmpty(FileName))
                                 {
                                     string[] strtmp = FileName.Split(new char[] { ',' });
@@ -1546,7 +1543,7 @@ namespace ZMM100UPTOOL.UI
                                         string temp = item;
                                         if (temp.Equals(wavpath) )
                                         {
-                                            ResourcePath.Add(tmpath + PathName + temp);
+                                            ResourcePath.Add(mntPath + PathName + temp);
                                         }
                                     }
                                 }
@@ -1558,13 +1555,13 @@ namespace ZMM100UPTOOL.UI
                 {
                     //拿到目录
                     WaitFormService.SetWaitFormCaption(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("LoadingDirectory"));
-                    string cofilename = "mtdblockDir.txt";
-                    string devdir = Global.DeInfo.TftpCFG[0].RootPath + "\\" + cofilename;
+                    string listFileName = "mtdblockDir.txt";
+                    string devdir = Global.DeInfo.TftpCFG[0].RootPath + "\\" + listFileName;
                     if (System.IO.File.Exists(devdir))
                     {
                         System.IO.File.Delete(devdir);
                     }
-                    if (LinuxCMD.TelnetGetDevDirectory(cofilename).Equals("0"))
+                    if (LinuxCMD.TelnetGetDevDirectory(listFileName).Equals("0"))
                     {
                         WaitFormService.SetWaitFormCaption(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("DirctPars"));
                         FileParsing.DirParsEX(devdir, ref Global.DevFirmPath);
@@ -1578,7 +1575,7 @@ namespace ZMM100UPTOOL.UI
 		                        string PathName = key;
 		                        if (PathName.IndexOf(wavpath)>0 )
 		                        {
-		                            String FileName = Global.DevFirmPath[PathName].ToString();
+		                            String FileName = Global.DevFirmPath[PathName];
 		                            if (!string.IsNullOrEmpty(FileName))
 		                            {
 		                                string[] strtmp = FileName.Split(new char[] { ',' });
@@ -1589,7 +1586,7 @@ namespace ZMM100UPTOOL.UI
 		                                    {
 		                                        if (!temp.EndsWith("/"))
 		                                        {
-		                                            ResourcePath.Add(tmpath + PathName + temp);
+		                                            ResourcePath.Add(mntPath + PathName + temp);
 		                                        }
 		                                    }
 		                                }
@@ -1605,7 +1602,7 @@ namespace ZMM100UPTOOL.UI
 				                string PathName = key;
 				                if (PathName.EndsWith("mtdblock/"))
 				                {
-				                    String FileName = Global.DevFirmPath[PathName].ToString();
+				                    String FileName = Global.DevFirmPath[PathName];
 				                    if (!string.IsNullOrEmpty(FileName))
 				                    {
 				                        string[] strtmp = FileName.Split(new char[] { ',' });
@@ -1614,7 +1611,7 @@ namespace ZMM100UPTOOL.UI
 				                            string temp = item;
 				                            if (temp.Equals(wavpath) )
 				                            {
-				                                ResourcePath.Add(tmpath + PathName + temp);
+				                                ResourcePath.Add(mntPath + PathName + temp);
 				                            }
 				                        }
 				                    }
@@ -1645,14 +1642,14 @@ namespace ZMM100UPTOOL.UI
 
             try
             {
-                string tmpath = "/mnt/";
+                string mntPath = "/mnt/";
                 ResourcePath.Clear();
 				if (Global.DevFirmPath.Count > 0)
                 {
                     foreach (String key in Global.DevFirmPath.Keys)
                     {
                         string PathName = key;
-                        String FileName = Global.DevFirmPath[PathName].ToString();
+                        String FileName = Global.DevFirmPath[PathName];
                         if (!string.IsNullOrEmpty(FileName))
                         {
                             string[] strtmp = FileName.Split(new char[] { ',' });
@@ -1663,7 +1660,7 @@ namespace ZMM100UPTOOL.UI
                                 {
                                     if (!temp.EndsWith("/"))
                                     {
-                                        ResourcePath.Add(tmpath + PathName + temp);
+                                        ResourcePath.Add(mntPath + PathName + temp);
                                     }
                                 }
                             }
@@ -1674,20 +1671,20 @@ namespace ZMM100UPTOOL.UI
                 {
                     //拿到目录
                     WaitFormService.SetWaitFormCaption(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("LoadingDirectory"));
-                    string cofilename = "mtdblockDir.txt";
-                    string devdir = Global.DeInfo.TftpCFG[0].RootPath + "\\" + cofilename;
+                    string listFileName = "mtdblockDir.txt";
+                    string devdir = Global.DeInfo.TftpCFG[0].RootPath + "\\" + listFileName;
                     if (System.IO.File.Exists(devdir))
                     {
                         System.IO.File.Delete(devdir);
                     }
-                    if (LinuxCMD.TelnetGetDevDirectory(cofilename).Equals("0"))
+                    if (LinuxCMD.TelnetGetDevDirectory(listFileName).Equals("0"))
                     {
                         WaitFormService.SetWaitFormCaption(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("DirctPars"));
                         FileParsing.DirParsEX(devdir, ref Global.DevFirmPath);
                         foreach (String key in Global.DevFirmPath.Keys)
                         {
                             string PathName = key;
-                            String FileName = Global.DevFirmPath[PathName].ToString();
+                            String FileName = Global.DevFirmPath[PathName];
                             if (!string.IsNullOrEmpty(FileName))
                             {
                                 string[] strtmp = FileName.Split(new char[] { ',' });
@@ -1698,7 +1695,7 @@ namespace ZMM100UPTOOL.UI
                                     {
                                         if (!temp.EndsWith("/"))
                                         {
-                                            ResourcePath.Add(tmpath + PathName + temp);
+                                            ResourcePath.Add(mntPath + PathName + temp);
                                         }
                                     }
                                 }
@@ -1791,11 +1788,11 @@ namespace ZMM100UPTOOL.UI
                }
                 
 		//弹出选择存储文件路径的弹窗
-                if (System.IO.File.Exists(myds_savePathOther.DirectoryPath.ToString() + "\\" + otherfilename))
+                if (System.IO.File.Exists(myds_savePathOther.DirectoryPath + "\\" + otherfilename))
                 {
                     if (DialogResult.Yes == MessageBox.Show(this, otherfilename + " " + Language.LoadStrByName("UpgradeFileAlreadyExists"), Language.LoadStrByName("Attention"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1))
                     {
-                        System.IO.File.Delete(myds_savePathOther.DirectoryPath.ToString() + "\\" + otherfilename);
+                        System.IO.File.Delete(myds_savePathOther.DirectoryPath + "\\" + otherfilename);
                     }
                     else
                     {
@@ -1808,11 +1805,11 @@ namespace ZMM100UPTOOL.UI
                             //存储路径
                             this.myds_savePathOther.DirectoryPath = fd.SelectedPath;
                         }
-                        if (System.IO.File.Exists(myds_savePathOther.DirectoryPath.ToString() + "\\" + otherfilename))
+                        if (System.IO.File.Exists(myds_savePathOther.DirectoryPath + "\\" + otherfilename))
                         {
                             if (DialogResult.Yes == MessageBox.Show(this, otherfilename + " " + Language.LoadStrByName("UpgradeFileAlreadyExists"), Language.LoadStrByName("Attention"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1))
                             {
-                                System.IO.File.Delete(myds_savePathOther.DirectoryPath.ToString() + "\\" + otherfilename);
+                                System.IO.File.Delete(myds_savePathOther.DirectoryPath + "\\" + otherfilename);
                             }
                             else
                             {
@@ -1860,12 +1857,12 @@ namespace ZMM100UPTOOL.UI
                     {
                         if (System.IO.File.Exists(Global.DeInfo.TftpCFG[0].RootPath + "\\" + otherfilename))
                         {
-	                          if (System.IO.File.Exists(myds_savePathOther.DirectoryPath.ToString() + "\\" + otherfilename))
+	                          if (System.IO.File.Exists(myds_savePathOther.DirectoryPath + "\\" + otherfilename))
 	                            {
-	                                System.IO.File.Delete(myds_savePathOther.DirectoryPath.ToString() + "\\" + otherfilename);
+	                                System.IO.File.Delete(myds_savePathOther.DirectoryPath + "\\" + otherfilename);
 	                            }
 	                            GC.Collect();
-	                            File.Move(Global.DeInfo.TftpCFG[0].RootPath + "\\" + otherfilename, myds_savePathOther.DirectoryPath.ToString() + "\\" + otherfilename);
+	                            File.Move(Global.DeInfo.TftpCFG[0].RootPath + "\\" + otherfilename, myds_savePathOther.DirectoryPath + "\\" + otherfilename);
                         }
                         Thread.Sleep(Global.SleepSeconds);
                         WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("DataBackup"),Language.LoadStrByName("Success"),1);
@@ -1907,9 +1904,8 @@ namespace ZMM100UPTOOL.UI
                 }
                 // 备份文件夹
                 string bakpath = "mnt";
-                string otherfilenameTmp = otherfilename;
 				if (Directory.Exists(Global.DeInfo.TftpCFG[0].RootPath + "\\" + bakpath)){
-                	ZMM100UPTOOL.classes.ICSharp.CreateTarGZ(myds_savePathOther.DirectoryPath.ToString() + "\\" + otherfilenameTmp , Global.DeInfo.TftpCFG[0].RootPath + "\\" +bakpath);
+                	ZMM100UPTOOL.classes.ICSharp.CreateTarGZ(myds_savePathOther.DirectoryPath + "\\" + otherfilename , Global.DeInfo.TftpCFG[0].RootPath + "\\" +bakpath);
 
                 }else{
                     Thread.Sleep(Global.SleepSeconds);
@@ -1922,12 +1918,12 @@ namespace ZMM100UPTOOL.UI
                 {
 					if (System.IO.File.Exists(Global.DeInfo.TftpCFG[0].RootPath+"\\"+otherfilename))
                     {
-						if (System.IO.File.Exists(myds_savePathOther.DirectoryPath.ToString() + "\\" + otherfilename))
+						if (System.IO.File.Exists(myds_savePathOther.DirectoryPath + "\\" + otherfilename))
                         {
-							System.IO.File.Delete(myds_savePathOther.DirectoryPath.ToString() + "\\" + otherfilename);
+							System.IO.File.Delete(myds_savePathOther.DirectoryPath + "\\" + otherfilename);
 						}
 						GC.Collect();
-						File.Move(Global.DeInfo.TftpCFG[0].RootPath+"\\"+otherfilename,myds_savePathOther.DirectoryPath.ToString()+"\\"+otherfilename);
+						File.Move(Global.DeInfo.TftpCFG[0].RootPath+"\\"+otherfilename,myds_savePathOther.DirectoryPath+"\\"+otherfilename);
 					}
                     Thread.Sleep(Global.SleepSeconds);
                     WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("DataBackup"),Language.LoadStrByName("Success"),1);

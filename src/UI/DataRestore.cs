@@ -16,7 +16,7 @@ namespace ZMM100UPTOOL.UI
     //数据还原
     public partial class DataRestore : UserControl
     {
-        public delegate void MyInvokeBak(string str1, string fileName, string bakOrRestore, string reFileName);
+        public delegate void MyInvokeBak(string strResult, string fileName, string bakOrRestore, string reFileName);
 
         #region 变量区域
         //线程:用于数据备份
@@ -240,9 +240,8 @@ namespace ZMM100UPTOOL.UI
             {
                 MyInvokeBak myInvokeBak = new MyInvokeBak(this.UpdateBakForm);
                 string businessStr = "";
-                string attenPhoStr = "";
-                string cfgData = "";
-                string filePath = "";
+                string userPhotoStr = "";
+                string cfgStr = "";
                 string fileName = "";
                 string strMd5 = "";
 
@@ -258,7 +257,6 @@ namespace ZMM100UPTOOL.UI
                     {
                         fileName = "mtdblock.tgz";
 
-                        filePath = Global.DeInfo.TftpCFG[0].RootPath + "\\" + fileName.Replace(".tgz", "");
                         if (Directory.Exists(Global.DeInfo.TftpCFG[0].RootPath + "\\" + fileName.Replace(".tgz", "")))
                         {
                             Directory.Delete(Global.DeInfo.TftpCFG[0].RootPath + "\\" + fileName.Replace(".tgz", ""), true);
@@ -312,12 +310,12 @@ namespace ZMM100UPTOOL.UI
                     fileName = "config.dat";
                     if (Global.DeInfo.DeviceFirmType.Equals("1"))
                     {
-                        cfgData = LinuxCMD.TelnetUserdataBak("restore", "config", ref strMd5);
+                        cfgStr = LinuxCMD.TelnetUserdataBak("restore", "config", ref strMd5);
                     }
                     else
                     {
                         fileName = "options.cfg";
-                        cfgData = LinuxCMD.TelnetUploadFile(fileName, "/mnt/mtdblock", 1);
+                        cfgStr = LinuxCMD.TelnetUploadFile(fileName, "/mnt/mtdblock", 1);
                     }
 
                 }
@@ -326,7 +324,6 @@ namespace ZMM100UPTOOL.UI
                     WaitFormService.SetWaitFormCaption(Language.LoadStrByName("DataRestore"), Language.LoadStrByName("RestoreUserPhoto"));
                     fileName = "userPhoto.tgz";
 
-                    filePath = Global.DeInfo.TftpCFG[0].RootPath + "\\" + fileName.Replace(".tgz", "");
                     if (Directory.Exists(Global.DeInfo.TftpCFG[0].RootPath + "\\" + fileName.Replace(".tgz", "")))
                     {
                         Directory.Delete(Global.DeInfo.TftpCFG[0].RootPath + "\\" + fileName.Replace(".tgz", ""), true);
@@ -378,16 +375,16 @@ namespace ZMM100UPTOOL.UI
                     {
                         Directory.Delete(Global.DeInfo.TftpCFG[0].RootPath + "\\" + fileName.Replace(".tgz", ""), true);
                     }
-                    attenPhoStr = "0";
+                    userPhotoStr = "0";
                 }
 
-                if ((!bakUserDataS || businessStr.Equals("0")) && (!bakUserPhtoS || attenPhoStr.Equals("0")) && (!bakDeviceCfgInfoS || cfgData.Equals("0")))
+                if ((!bakUserDataS || businessStr.Equals("0")) && (!bakUserPhtoS || userPhotoStr.Equals("0")) && (!bakDeviceCfgInfoS || cfgStr.Equals("0")))
                 {
                     this.Invoke(myInvokeBak, new object[] { "0", "0", "3", "null" });
                 }
                 else
                 {
-                    this.Invoke(myInvokeBak, new object[] { !bakUserDataS || businessStr.Equals("0") ? cfgData : businessStr, "0", "0", "null" });
+                    this.Invoke(myInvokeBak, new object[] { !bakUserDataS || businessStr.Equals("0") ? cfgStr : businessStr, "0", "0", "null" });
                 }
             }
             catch (Exception e2)
@@ -631,24 +628,24 @@ namespace ZMM100UPTOOL.UI
                         return;
                     }
 
-                    string[] notArdList = Directory.GetDirectories(Global.DeInfo.TftpCFG[0].RootPath + "\\" + fileStr.Replace(".tgz", ""));
-                    if (notArdList.Count() != 1 || !notArdList[0].EndsWith("mtdblock"))
+                    string[] topDirs = Directory.GetDirectories(Global.DeInfo.TftpCFG[0].RootPath + "\\" + fileStr.Replace(".tgz", ""));
+                    if (topDirs.Count() != 1 || !topDirs[0].EndsWith("mtdblock"))
                     {
                         Thread.Sleep(Global.SleepSeconds);
                         WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("RestoreIng"), Language.LoadStrByName("SelectedFileNotConformity"), 1);
                         return;
                     }
                     string chkPath = dirPath + "\\mtdblock";
-                    string[] allArdList = Directory.GetDirectories(chkPath);
-                    bool isExit = false;
-                    foreach (string item in allArdList)
+                    string[] mtdblockDirs = Directory.GetDirectories(chkPath);
+                    bool hasMinigui = false;
+                    foreach (string item in mtdblockDirs)
                     {
                         if (item.Contains("miniguires") || item.Contains("minigui3.0"))
                         {
-                            isExit = true;
+                            hasMinigui = true;
                         }
                     }
-                    if (isExit)
+                    if (hasMinigui)
                     {
                         List<string> fileList = new List<string>();
                         string[] all = Directory.GetDirectories(chkPath);
@@ -945,9 +942,7 @@ namespace ZMM100UPTOOL.UI
             if (DialogResult.Yes == MessageBox.Show(this, Language.LoadStrByName("DeviceUserdateClearAttention"), Language.LoadStrByName("Attention"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1))
             {
                 WaitFormService.CreateWaitFormEX(Global.MainFormSize, Global.MainFormLocation, this, Language.LoadStrByName("ClearAllUserData"), Language.LoadStrByName("DataProcessing"));
-                bool isExist = false;
-                isExist = Global.SDK.ClearKeeperData(1);
-                if(isExist)
+                if(Global.SDK.ClearKeeperData(1))
                 {
                     Thread.Sleep(Global.SleepSeconds);
                     WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("ClearAllUserData"), Language.LoadStrByName("DeviceUserdataClearSeccess"), 1);

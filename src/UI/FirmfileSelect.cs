@@ -104,7 +104,7 @@ namespace ZMM100UPTOOL.UI
 
                     nd.Checked = !Selected;
                     //保存文件路径
-                    al.Add(nd.FullPath);
+                    selectedFiles.Add(nd.FullPath);
                 }
                 this.SelectAllNodes(nd.Nodes, Selected);
             }
@@ -112,7 +112,7 @@ namespace ZMM100UPTOOL.UI
         }
 
         /// <summary>
-        /// 将所选文件加入List<> g_list
+        /// 将所选文件加入selectedFiles
         /// </summary>
         /// <param name="Nds"></param>
         /// <param name="Selected"></param>
@@ -124,11 +124,11 @@ namespace ZMM100UPTOOL.UI
                 {
                     if (Online)
                     {
-                        al.Add(nd.FullPath);
+                        selectedFiles.Add(nd.FullPath);
                     }
                     else
                     {
-                        al.Add(nd.Name);
+                        selectedFiles.Add(nd.Name);
                     }
                 }
                 this.SelectFileAddNodes(nd.Nodes, Selected, Online);
@@ -136,7 +136,7 @@ namespace ZMM100UPTOOL.UI
 
         }
 
-        public ArrayList al = new ArrayList();
+        public ArrayList selectedFiles = new ArrayList();
         #endregion
 
         #region 加载时语言刷新按钮样式
@@ -210,7 +210,7 @@ namespace ZMM100UPTOOL.UI
                 {
                     if (Global.DevFirmPath.ContainsKey(e.Node.Name))
                     {
-                        string str = Global.DevFirmPath[e.Node.Name].ToString();
+                        string str = Global.DevFirmPath[e.Node.Name];
                         string[] sFile = str.Split(',');
                         foreach (string s in sFile)
                         {
@@ -231,7 +231,7 @@ namespace ZMM100UPTOOL.UI
                     {
                         try
                         {
-                            BStreeNode(new DirectoryInfo(e.Node.Name), 1, e.Node);
+                            LoadDirNodes(new DirectoryInfo(e.Node.Name), 1, e.Node);
                         }
                         catch
                         {
@@ -262,14 +262,14 @@ namespace ZMM100UPTOOL.UI
                 string str3 = "images";
                 string str4 = "adpic";
 
-                int nPos1 = dir.LastIndexOf(Path.DirectorySeparatorChar);
-                string sTr1 = dir.Remove(0, nPos1);
+                int sepPos = dir.LastIndexOf(Path.DirectorySeparatorChar);
+                string dirName = dir.Remove(0, sepPos);
 
                 if (Global.DeInfo.DeviceFirmType.Equals("1"))
                 {
-                    if (sTr1.LastIndexOf(str1) != -1 || sTr1.LastIndexOf(str2) != -1)
+                    if (dirName.LastIndexOf(str1) != -1 || dirName.LastIndexOf(str2) != -1)
                     {
-                        if (!sTr1.Contains("miniguires"))
+                        if (!dirName.Contains("miniguires"))
                         {
                             int nPos = dir.IndexOf("mtdblock");
                             treeView1.Nodes.Add(dir, dir.Remove(0, nPos));
@@ -278,7 +278,7 @@ namespace ZMM100UPTOOL.UI
                 }
                 else
                 {
-                    if (sTr1.LastIndexOf(str3) != -1 || (sTr1.LastIndexOf(str4) != -1 && !sTr1.Contains("minigui3.0")))
+                    if (dirName.LastIndexOf(str3) != -1 || (dirName.LastIndexOf(str4) != -1 && !dirName.Contains("minigui3.0")))
                     {
                         int nPos = dir.IndexOf("mtdblock");
                         treeView1.Nodes.Add(dir, dir.Remove(0, nPos));
@@ -328,7 +328,6 @@ namespace ZMM100UPTOOL.UI
                 string s1 = (string)s;
                 if (s1.IndexOf("bmp") != -1 || s1.IndexOf("commonres") != -1)
                 {
-                    int nPos = s1.IndexOf("mtdblock");
                     treeView1.Nodes.Add(path + "/" + s1, path + "/" + s1);
                 }
                 DeviceAllNodesPic(path + "/" + s1);
@@ -376,10 +375,10 @@ namespace ZMM100UPTOOL.UI
                 {
                     string str1 = "language";
 
-                    int nPos1 = dir.LastIndexOf(Path.DirectorySeparatorChar);
-                    string sTr1 = dir.Remove(0, nPos1);
+                    int sepPos = dir.LastIndexOf(Path.DirectorySeparatorChar);
+                    string dirName = dir.Remove(0, sepPos);
 
-                    if (sTr1.LastIndexOf(str1) != -1)
+                    if (dirName.LastIndexOf(str1) != -1)
                     {
                         int nPos = dir.IndexOf("mtdblock");
                         treeView1.Nodes.Add(dir, dir.Remove(0, nPos));
@@ -446,14 +445,13 @@ namespace ZMM100UPTOOL.UI
                 string s1 = (string)s;
                 if (s1.IndexOf("language") != -1)
                 {
-                    int nPos = s1.IndexOf("mtdblock");
                     treeView1.Nodes.Add(path + "/" + s1, path + "/" + s1);
                 }
                 DeviceAllNodesLanguage(path + "/" + s1);
             }
         }
 
-        public void CpuMessage()
+        public void ListDeviceRoot()
         {
             if (Global.DeInfo.DeviceLoginStatus)
             {
@@ -509,7 +507,7 @@ namespace ZMM100UPTOOL.UI
                 {
                     if (Directory.Exists(myds_firmPath.DirectoryPath))
                     {
-                        FirmPath(myds_firmPath.DirectoryPath);
+                        LoadFirmDir(myds_firmPath.DirectoryPath);
                     }
                 }
                 catch
@@ -538,7 +536,7 @@ namespace ZMM100UPTOOL.UI
                     {                   
                         if (Global.DevFirmPath.ContainsKey("mtdblock/"))
                         {
-                            string str = Global.DevFirmPath["mtdblock/"].ToString();
+                            string str = Global.DevFirmPath["mtdblock/"];
                             if (!string.IsNullOrEmpty(str))
                             {
                                 string[] sFile = str.Split(',');
@@ -572,9 +570,9 @@ namespace ZMM100UPTOOL.UI
                         }
                         classes.WaitFormService.CreateWaitFormEX(Global.MainFormSize, Global.MainFormLocation, this, Language.LoadStrByName("DataLoading"), Language.LoadStrByName("LoadingDirectory"));
                         Global.ClearDir(Global.DeInfo.TftpCFG[0].RootPath);
-                        string sFile2 = "mtdblockDir.txt";
-                        string sDir1 = Global.DeInfo.TftpCFG[0].RootPath + @"\" + sFile2;
-                        if (LinuxCMD.TelnetGetDevDirectory(sFile2).Equals("0"))
+                        string listFileName = "mtdblockDir.txt";
+                        string listFilePath = Global.DeInfo.TftpCFG[0].RootPath + @"\" + listFileName;
+                        if (LinuxCMD.TelnetGetDevDirectory(listFileName).Equals("0"))
                         {
                             if (Directory.Exists(firmPath))
                             {
@@ -582,7 +580,7 @@ namespace ZMM100UPTOOL.UI
                             }
 
                             classes.WaitFormService.SetWaitFormCaption(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("DirctPars"));
-                            FileParsing.DirParsEX(sDir1, ref Global.DevFirmPath);
+                            FileParsing.DirParsEX(listFilePath, ref Global.DevFirmPath);
                         }
                         else
                         {
@@ -594,7 +592,7 @@ namespace ZMM100UPTOOL.UI
 
                         if (Global.DevFirmPath.ContainsKey("mtdblock/"))
                         {
-                            string str = Global.DevFirmPath["mtdblock/"].ToString();
+                            string str = Global.DevFirmPath["mtdblock/"];
                             if (!string.IsNullOrEmpty(str))
                             {
                                 string[] sFile = str.Split(',');
@@ -777,7 +775,7 @@ namespace ZMM100UPTOOL.UI
                                 string str = s;
                                 if (str.EndsWith(str2))
                                 {
-                                    string fileList = Global.DevFirmPath[str].ToString();
+                                    string fileList = Global.DevFirmPath[str];
                                     string[] sFile = fileList.Split(',');
                                     foreach (string s1 in sFile)
                                     {
@@ -843,7 +841,7 @@ namespace ZMM100UPTOOL.UI
                             string str = "mtdblock/";
                             if (Global.DevFirmPath.ContainsKey(str))
                             {
-                                string fileList = Global.DevFirmPath[str].ToString();
+                                string fileList = Global.DevFirmPath[str];
                                 if (!string.IsNullOrEmpty(fileList))
                                 {
                                     string[] sFile = fileList.Split(',');
@@ -901,7 +899,7 @@ namespace ZMM100UPTOOL.UI
         /// <param name="dir"></param>
         /// <param name="n"></param>
         /// <param name="tNode"></param>
-        private void BStreeNode(DirectoryInfo dir, int n, TreeNode tNode)
+        private void LoadDirNodes(DirectoryInfo dir, int n, TreeNode tNode)
         {
             if (dir.Exists)
             {
@@ -918,7 +916,7 @@ namespace ZMM100UPTOOL.UI
                             {
                                 TreeNode node = new TreeNode(info.FullName);
                                 tNode.Nodes.Add(node.Text, node.Text.Remove(0, node.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1));
-                                BStreeNode(info, n, node);
+                                LoadDirNodes(info, n, node);
                             }
                         }
 
@@ -946,7 +944,7 @@ namespace ZMM100UPTOOL.UI
         /// 本地固件树状查看菜单
         /// </summary>
         /// <param name="path"></param>
-        private void FirmPath(string path)
+        private void LoadFirmDir(string path)
         {
             if (string.IsNullOrEmpty(path))
             {
@@ -969,8 +967,8 @@ namespace ZMM100UPTOOL.UI
                 foreach (string dir in dirs)
                 {
                     treeView1.Nodes.Add(dir, dir.Remove(0, dir.LastIndexOf(Path.DirectorySeparatorChar) + 1));
-                    int a = treeView1.Nodes.IndexOfKey(dir);
-                    BStreeNode(new DirectoryInfo(dir), 1, treeView1.Nodes[a]);
+                    int nodeIndex = treeView1.Nodes.IndexOfKey(dir);
+                    LoadDirNodes(new DirectoryInfo(dir), 1, treeView1.Nodes[nodeIndex]);
 
 
                 }
@@ -988,7 +986,7 @@ namespace ZMM100UPTOOL.UI
             myrb_deviceSel.Checked = false;
             onlineFile = false;
             treeView1.Nodes.Clear();
-            FirmPath(myds_firmPath.DirectoryPath);
+            LoadFirmDir(myds_firmPath.DirectoryPath);
             myrb_pictureSel.Checked = false;
             myrb_wavSel.Checked = false;
             myrb_languageSel.Checked = false;
@@ -1059,7 +1057,6 @@ namespace ZMM100UPTOOL.UI
                 stypeFirmPath stypeFirmPath1 = new stypeFirmPath();
                 if (s1.IndexOf("bmp") != -1 || s1.IndexOf("commonres") != -1)
                 {                    
-                    int nPos = s1.IndexOf("mtdblock");
                     stypeFirmPath1.DirectPathName = path + "/" + s1;
                     stypeFirmPath1.DirectPath = path + "/" + s1;
                     stypeFirmPath1.Stype = 1;
@@ -1067,7 +1064,6 @@ namespace ZMM100UPTOOL.UI
                 }
                 if (s1.IndexOf("language") != -1)
                 {
-                    int nPos = s1.IndexOf("mtdblock");
                     stypeFirmPath1.DirectPathName = path + "/" + s1;
                     stypeFirmPath1.DirectPath = path + "/" + s1;
                     stypeFirmPath1.Stype = 2;
@@ -1075,7 +1071,6 @@ namespace ZMM100UPTOOL.UI
                 }
                 if (s1.IndexOf("wav") != -1)
                 {
-                    int nPos = s1.IndexOf("mtdblock");
                     stypeFirmPath1.DirectPathName = path + "/" + s1;
                     stypeFirmPath1.DirectPath = path + "/" + s1;
                     stypeFirmPath1.Stype = 3;

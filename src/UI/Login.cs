@@ -155,9 +155,9 @@ namespace ZMM100UPTOOL.UI
                     else
                     {
                         Global.DeInfo.TftpCFG = TFTPServerConfigurationList.Read(Program.GetConfigurationPath());
-                        int intervalue = Dns.Resolve(Dns.GetHostName()).AddressList.Count();
+                        int addressCount = Dns.Resolve(Dns.GetHostName()).AddressList.Count();
                         string hostIP = string.Empty;
-                        for (int i = 0; i < intervalue; i++)
+                        for (int i = 0; i < addressCount; i++)
                         {
                             if (Global.DeInfo.TftpCFG[0].EndPoint.Address.Equals(Dns.Resolve(Dns.GetHostName()).AddressList.GetValue(i).ToString()))
                             {
@@ -175,14 +175,14 @@ namespace ZMM100UPTOOL.UI
                         }
 
                         //主机IP前三位
-                        string hostIP2 = Global.DeInfo.TftpCFG[0].EndPoint.Address;
-                        hostIP2 = hostIP2.Substring(0, hostIP2.LastIndexOf("."));
+                        string hostIPPrefix = Global.DeInfo.TftpCFG[0].EndPoint.Address;
+                        hostIPPrefix = hostIPPrefix.Substring(0, hostIPPrefix.LastIndexOf("."));
 
 
                         string deviceIP = this.mtb_ip.tbText.Trim();
                         deviceIP = deviceIP.Substring(0, deviceIP.LastIndexOf("."));
 
-                        if (!hostIP2.Equals(deviceIP))
+                        if (!hostIPPrefix.Equals(deviceIP))
                         {
                             Thread.Sleep(Global.SleepSeconds);
                             WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("Con"), Language.LoadStrByName("ConIpError"), 1);
@@ -203,8 +203,8 @@ namespace ZMM100UPTOOL.UI
                         {
                             //固件连接成功,判断能否获取一组参数！
                             string strIsConn = "";
-                            bool bT = Global.SDK.GetSysOption(1, Global.sdkIsConnectStr, out strIsConn);
-                            if (!bT)
+                            bool canReadOption = Global.SDK.GetSysOption(1, Global.sdkIsConnectStr, out strIsConn);
+                            if (!canReadOption)
                             {
                                 Global.DeInfo.DeviceSDKConStatus = false;
                                 Thread.Sleep(Global.SleepSeconds);
@@ -444,7 +444,6 @@ namespace ZMM100UPTOOL.UI
             {
                 if (teb.SelectedText != "")
                 {
-                    e.Handled = true;
                     e.Handled = false;
                     return;
                 }
@@ -534,9 +533,9 @@ namespace ZMM100UPTOOL.UI
                     else
                     {
                         Global.DeInfo.TftpCFG = TFTPServerConfigurationList.Read(Program.GetConfigurationPath());
-                        int intervalue = Dns.Resolve(Dns.GetHostName()).AddressList.Count();
+                        int addressCount = Dns.Resolve(Dns.GetHostName()).AddressList.Count();
                         string hostIP = string.Empty;
-                        for (int i = 0; i < intervalue; i++)
+                        for (int i = 0; i < addressCount; i++)
                         {
                             if (Global.DeInfo.TftpCFG[0].EndPoint.Address.Equals(Dns.Resolve(Dns.GetHostName()).AddressList.GetValue(i).ToString()))
                             {
@@ -554,14 +553,14 @@ namespace ZMM100UPTOOL.UI
                         }
 
                         //主机IP前三位
-                        string hostIP2 = Global.DeInfo.TftpCFG[0].EndPoint.Address;
-                        hostIP2 = hostIP2.Substring(0, hostIP2.LastIndexOf("."));
+                        string hostIPPrefix = Global.DeInfo.TftpCFG[0].EndPoint.Address;
+                        hostIPPrefix = hostIPPrefix.Substring(0, hostIPPrefix.LastIndexOf("."));
 
 
                         string deviceIP = this.mtb_ip.tbText.Trim();
                         deviceIP = deviceIP.Substring(0, deviceIP.LastIndexOf("."));
 
-                        if (!hostIP2.Equals(deviceIP))
+                        if (!hostIPPrefix.Equals(deviceIP))
                         {
                             Thread.Sleep(Global.SleepSeconds);
                             WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("Con"), Language.LoadStrByName("ConIpError"), 1);
@@ -726,7 +725,6 @@ namespace ZMM100UPTOOL.UI
             {
                 if (teb.SelectedText != "")
                 {
-                    e.Handled = true;
                     e.Handled = false;
                     return;
                 }

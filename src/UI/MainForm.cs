@@ -182,10 +182,10 @@ namespace ZMM100UPTOOL.UI
         {
             FirmfileSelect firmfileSelect = new FirmfileSelect();
             firmfileSelect.ShowDialog(this);
-            if (firmfileSelect.al.Count > 0)
+            if (firmfileSelect.selectedFiles.Count > 0)
             {
                 lb_firmFiles.Items.Clear();
-                lb_firmFiles.Items.AddRange(firmfileSelect.al.ToArray());
+                lb_firmFiles.Items.AddRange(firmfileSelect.selectedFiles.ToArray());
             }
         }
         #endregion

@@ -156,7 +156,7 @@ namespace ZMM100UPTOOL.UI
                 if (Global.DevFirmPath.ContainsKey(e.Node.Name))
                 {
                     lsv_preparam.Items.Clear();
-                    string aa = Global.DevFirmPath[e.Node.Name].ToString(); 
+                    string aa = Global.DevFirmPath[e.Node.Name]; 
                     string[] bb = aa.Split(new char[]{','});
                     
                     foreach (string cc in bb)

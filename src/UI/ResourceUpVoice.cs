@@ -66,7 +66,7 @@ namespace ZMM100UPTOOL.UI
                                         lsv_preparam.Items.Clear();
 
 
-                                        string wavFileNames = Global.DevFirmPath[wavFileKey].ToString();
+                                        string wavFileNames = Global.DevFirmPath[wavFileKey];
                                         string[] wavFileList = wavFileNames.Split(',');
                                         foreach (string wavFileName in wavFileList)
                                         {
@@ -141,7 +141,7 @@ namespace ZMM100UPTOOL.UI
                                         lsv_preparam.Items.Clear();
 
 
-                                        string wavFileNames = Global.DevFirmPath[wavFileKey].ToString();
+                                        string wavFileNames = Global.DevFirmPath[wavFileKey];
                                         string[] wavFileList = wavFileNames.Split(',');
                                         foreach (string wavFileName in wavFileList)
                                         {
@@ -333,7 +333,7 @@ namespace ZMM100UPTOOL.UI
                     lsv_preparam.Items.Clear();
 
                
-                    string wavFileNames = Global.DevFirmPath[e.Node.Name].ToString();
+                    string wavFileNames = Global.DevFirmPath[e.Node.Name];
                     string[] wavFileList = wavFileNames.Split(',');
                     foreach (string wavFileName in wavFileList)
                     {
@@ -705,7 +705,7 @@ namespace ZMM100UPTOOL.UI
                                                     lsv_preparam.Items.Clear();
 
 
-                                                    string wavFileNames = Global.DevFirmPath[wavFileKey].ToString();
+                                                    string wavFileNames = Global.DevFirmPath[wavFileKey];
                                                     string[] wavFileList = wavFileNames.Split(',');
                                                     foreach (string wavFileName in wavFileList)
                                                     {
@@ -757,7 +757,7 @@ namespace ZMM100UPTOOL.UI
                                 lsv_preparam.Items.Clear();
 
 
-                                string wavFileNames = Global.DevFirmPath[wavPath].ToString();
+                                string wavFileNames = Global.DevFirmPath[wavPath];
                                 string[] wavFileList = wavFileNames.Split(',');
                                 foreach (string wavFileName in wavFileList)
                                 {

@@ -81,17 +81,17 @@ namespace ZMM100UPTOOL.UI
             if (TelnetDownReplaceTextFile(fielpath).Equals("0"))
             {
                 keyList.Clear();
-                Encoding language1 = System.Text.Encoding.UTF8;
+                Encoding encoding = System.Text.Encoding.UTF8;
                 if (mycb_languageStypeSel.myTextSign.Equals("S") || mycb_languageStypeSel.myTextSign.Equals("B")  || 
                     mycb_languageStypeSel.myTextSign.Equals("A" )|| mycb_languageStypeSel.myTextSign.Equals("H") )
                 {
-                    language1 = System.Text.Encoding.Default;
+                    encoding = System.Text.Encoding.Default;
                 }
                 else
                 {
-                    language1 = System.Text.Encoding.UTF8;
+                    encoding = System.Text.Encoding.UTF8;
                 }
-                keyList = Language.ReadInfoFromFile(Global.DeInfo.TftpCFG[0].RootPath + "\\" + fielpath.Replace("/", "\\"), language1);
+                keyList = Language.ReadInfoFromFile(Global.DeInfo.TftpCFG[0].RootPath + "\\" + fielpath.Replace("/", "\\"), encoding);
                 if (keyList != null)
                 {
                     KeyD.Clear();
@@ -291,19 +291,19 @@ namespace ZMM100UPTOOL.UI
                     {
                         keyList.Add(kv.Key + "=" + kv.Value);
                     }
-                    Encoding language = System.Text.Encoding.UTF8;
+                    Encoding encoding = System.Text.Encoding.UTF8;
                     if (mycb_languageStypeSel.myTextSign.Equals("S") || mycb_languageStypeSel.myTextSign.Equals("B") ||
                         mycb_languageStypeSel.myTextSign.Equals("A") || mycb_languageStypeSel.myTextSign.Equals("H"))
                     {
-                        language = System.Text.Encoding.Default;
+                        encoding = System.Text.Encoding.Default;
                     }
                     else
                     {
-                        language = System.Text.Encoding.UTF8;
+                        encoding = System.Text.Encoding.UTF8;
                     }
 
                     //修改文件
-                    Language.WriteInfoTofile(Global.DeInfo.TftpCFG[0].RootPath + "\\" + fielpath.Replace("/", "\\"), language, keyList);
+                    Language.WriteInfoTofile(Global.DeInfo.TftpCFG[0].RootPath + "\\" + fielpath.Replace("/", "\\"), encoding, keyList);
 
                     //上传文件
                 if (TelnetUPReplaceTextFile(fielpath, fielpath).Equals("0")  )
