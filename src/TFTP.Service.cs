@@ -53,8 +53,7 @@ namespace ZMM100UPTOOL
     {
         public System.Collections.Generic.List<TFTPLogEntry> GetLogEntries()
         {
-            var list = new System.Collections.Generic.List<TFTPLogEntry>();
-            return list;
+            return new List<TFTPLogEntry>();
         }
     }
 }

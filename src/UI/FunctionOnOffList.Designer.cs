@@ -100,7 +100,7 @@ namespace ZMM100UPTOOL.UI
             this.Controls.Add(this.myDividerTransverse2);
             this.Name = "FunctionOnOffList";
             this.Size = new System.Drawing.Size(418, 68);
-            this.Load += new System.EventHandler(this.FunctionOnOff_Load);
+            this.Load += new System.EventHandler(this.FunctionOnOffList_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

@@ -168,7 +168,7 @@ namespace ZMM100UPTOOL.UI
                 lbl_name.Text = value+" ";
             }
         }
-        private void FunctionOnOff_Load(object sender, EventArgs e)
+        private void FunctionOnOffList_Load(object sender, EventArgs e)
         {
         }
         /// <summary>
@@ -208,7 +208,7 @@ namespace ZMM100UPTOOL.UI
 
         private void btn_click(object sender, EventArgs e)
         {
-            string end_str_3;
+            string tip;
             if (Global.DeInfo.DeviceFirmType.Equals("1"))
             {
                 string param = string.Empty;
@@ -219,14 +219,14 @@ namespace ZMM100UPTOOL.UI
                     if (!Global.DeInfo.DeviceSDKConStatus)
                     {
                         //提示
-                        end_str_3 = Language.LoadStrByName("DevFirmNoConnect");
-                        Global.ToolTipMessage.Show(end_str_3, this, this.Width / 2 - end_str_3.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
+                        tip = Language.LoadStrByName("DevFirmNoConnect");
+                        Global.ToolTipMessage.Show(tip, this, this.Width / 2 - tip.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
                         
                     }
                     else
                     {
                         bool r = false;
-                        bool isSelecct = true;
+                        bool noneSelected = true;
                         foreach (Control c in panel2.Controls)
                         {
                             if (c is myRadioButtonSwitch)
@@ -234,7 +234,7 @@ namespace ZMM100UPTOOL.UI
                                 myRadioButtonSwitch item = (myRadioButtonSwitch)c;
                                 if (item.Checked)
                                 {
-                                    isSelecct = false;
+                                    noneSelected = false;
                                     if (item.CheckedOnOff)
                                     {
                                         param = item.ParamOn;
@@ -274,7 +274,7 @@ namespace ZMM100UPTOOL.UI
                                 }
                             }
                         }
-                        if (isSelecct)
+                        if (noneSelected)
                         {
                             //提示没有选择功能项
                             string message = Language.LoadStrByName("NoSelect");
@@ -291,17 +291,17 @@ namespace ZMM100UPTOOL.UI
                         }
                         else
                         {
-                            string str3 = Language.LoadStrByName("SetSucesse") + "," + Language.LoadStrByName("ParamSetSuccess");
-                            int str3_len = 0;
-                            for (int j = 0; j < str3.Length; j++)
+                            string message = Language.LoadStrByName("SetSucesse") + "," + Language.LoadStrByName("ParamSetSuccess");
+                            int message_len = 0;
+                            for (int j = 0; j < message.Length; j++)
                             {
-                                if (Convert.ToInt32(str3.ToCharArray()[j]) > 255)
-                                    str3_len += 2;
+                                if (Convert.ToInt32(message.ToCharArray()[j]) > 255)
+                                    message_len += 2;
                                 else
-                                    str3_len++;
+                                    message_len++;
                             }
-                            str3_len *= 8;
-                            Global.ToolTipMessage.Show(str3, this, this.Width / 2 - str3_len / 2, this.Height / 2, Global.ToolTipMessageSec3);
+                            message_len *= 8;
+                            Global.ToolTipMessage.Show(message, this, this.Width / 2 - message_len / 2, this.Height / 2, Global.ToolTipMessageSec3);
                         }
                     }
                   
@@ -332,17 +332,17 @@ namespace ZMM100UPTOOL.UI
                                 else
                                     t.FunStatus = "OFF";
                                 t.FunParam = param;
-                                if (FunSelectParmT.Where(FunSelectParm => FunSelectParm.FunName == myrbs.FunctionName).Count() == 0)
+                                if (FunSelectParmT.Where(p => p.FunName == myrbs.FunctionName).Count() == 0)
                                 {
                                     FunSelectParmT.Add(t);
                                 }
                                 else
                                 {
-                                    FunSelectParmT[FunSelectParmT.FindIndex(FunSelectParm => FunSelectParm.FunName == myrbs.FunctionName)] = t;
+                                    FunSelectParmT[FunSelectParmT.FindIndex(p => p.FunName == myrbs.FunctionName)] = t;
                                 }
                                 //提示添加选择项成功
-                                end_str_3 = Language.LoadStrByName("AddSuccess");
-                                Global.ToolTipMessage.Show(end_str_3, this, this.Width / 2 - end_str_3.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
+                                tip = Language.LoadStrByName("AddSuccess");
+                                Global.ToolTipMessage.Show(tip, this, this.Width / 2 - tip.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
                             }
                         }
                     }
@@ -351,8 +351,8 @@ namespace ZMM100UPTOOL.UI
             else
             {
                 //提示测试机与升级软件不兼容
-                end_str_3 = Language.LoadStrByName("UpPackageDevError");
-                Global.ToolTipMessage.Show(end_str_3, this, this.Width / 2 - end_str_3.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
+                tip = Language.LoadStrByName("UpPackageDevError");
+                Global.ToolTipMessage.Show(tip, this, this.Width / 2 - tip.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
             }
         }
 

@@ -145,13 +145,13 @@ namespace ZMM100UPTOOL.UI
                     fun.FunConflict = row["FunConflict"].ToString();
                     funList.Add(fun);
                 }
-                FunctionOnOffList fool = new FunctionOnOffList(groupName, funList, "0");
-                fool.Dock = DockStyle.None;
-                fool.Location = new Point(0, y);
-                fool.Width = pl_function.ClientSize.Width - SystemInformation.VerticalScrollBarWidth;
-                fool.Height = fool.Controls["panel2"].Bottom;
-                y += fool.Height;
-                pl_function.Controls.Add(fool);
+                FunctionOnOffList groupList = new FunctionOnOffList(groupName, funList, "0");
+                groupList.Dock = DockStyle.None;
+                groupList.Location = new Point(0, y);
+                groupList.Width = pl_function.ClientSize.Width - SystemInformation.VerticalScrollBarWidth;
+                groupList.Height = groupList.Controls["panel2"].Bottom;
+                y += groupList.Height;
+                pl_function.Controls.Add(groupList);
             }
         }
 

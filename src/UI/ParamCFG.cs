@@ -47,10 +47,9 @@ namespace ZMM100UPTOOL.UI
             {
                 FunGroupDic.Add(row["FunGroupSign"].ToString(), row["FunGroupName"].ToString());
 
-                foreach (string aa in fungrouplist.AllKeys)
+                foreach (string key in fungrouplist.AllKeys)
                 {
-                    string thiskey = aa;
-                    if (thiskey.Equals(row["FunGroupName"].ToString()))
+                    if (key.Equals(row["FunGroupName"].ToString()))
                     {
                         string FungroupName = Global.LanguageFiles.ReadString("FUNGROUPLIST", row["FunGroupName"].ToString(), "Error");
 
@@ -60,13 +59,12 @@ namespace ZMM100UPTOOL.UI
                 }
             }
 
-            DataTable tt = classes.DataAccess.dataTable("select * from FunctionCFG");
-            foreach (DataRow row in tt.Rows)
+            DataTable funTable = classes.DataAccess.dataTable("select * from FunctionCFG");
+            foreach (DataRow row in funTable.Rows)
             {
-                foreach (string aa in funlist.AllKeys)
+                foreach (string key in funlist.AllKeys)
                 {
-                    string thiskey = aa;
-                    if (thiskey.Equals(row["FunSign"].ToString()))
+                    if (key.Equals(row["FunSign"].ToString()))
                     {
                         string funname = Global.LanguageFiles.ReadString("FUNLIST", row["FunSign"].ToString(), "Error");
 
@@ -75,21 +73,21 @@ namespace ZMM100UPTOOL.UI
                     }
                 }
 
-                string gname = "";
-                string sname = "";
-                bool aBool = FunNameList.TryGetValue(row["FunSign"].ToString(), out gname);
-                bool bBool = FunGroupList.TryGetValue(FunGroupDic[row["FunGroup"].ToString()], out sname);
+                string funDisplayName = "";
+                string groupDisplayName = "";
+                bool hasFunName = FunNameList.TryGetValue(row["FunSign"].ToString(), out funDisplayName);
+                bool hasGroupName = FunGroupList.TryGetValue(FunGroupDic[row["FunGroup"].ToString()], out groupDisplayName);
 
                 string paramOn = "";
                 string paramOff = "";
                 classes.Henry.HenryDecOut(row["FunParamOn"].ToString(), ref paramOn);
                 classes.Henry.HenryDecOut(row["FunParamOff"].ToString(), ref paramOff);
-                if (aBool && bBool)
+                if (hasFunName && hasGroupName)
                 {
                     lsv_preparam.Items.Add(new ListViewItem(new string[] { (this.lsv_preparam.Items.Count + 1).ToString(), 
                     row["FunSign"].ToString(),
-                    gname,
-                    sname,
+                    funDisplayName,
+                    groupDisplayName,
                     paramOn ,
                     paramOff ,
                     row["FunConflict"].ToString(),
@@ -97,12 +95,12 @@ namespace ZMM100UPTOOL.UI
                 }
                 else
                 {
-                    if (!aBool) gname = "error";
-                    if (!bBool) sname = "error";
+                    if (!hasFunName) funDisplayName = "error";
+                    if (!hasGroupName) groupDisplayName = "error";
                     lsv_preparam.Items.Add(new ListViewItem(new string[] { (this.lsv_preparam.Items.Count + 1).ToString(), 
                    row["FunSign"].ToString(),
-                   gname,
-                   sname,
+                   funDisplayName,
+                   groupDisplayName,
                    paramOn,
                    paramOff,
                    row["FunConflict"].ToString(),
@@ -176,8 +174,8 @@ namespace ZMM100UPTOOL.UI
             string Group = "1";
             foreach (KeyValuePair<string, string> pair in FunGroupList)
             {
-                string es = pair.Value.Replace("\0", "");
-                if (es.Equals(cb_paramGroup.myText.Trim()))
+                string groupName = pair.Value.Replace("\0", "");
+                if (groupName.Equals(cb_paramGroup.myText.Trim()))
                 {
                     foreach (KeyValuePair<string, string> pair2 in FunGroupDic)
                     {

@@ -79,25 +79,24 @@ namespace ZMM100UPTOOL.UI
 
         private void DeviceAllNodesPic(string path)
         {
-            ArrayList arrayListTmp = new ArrayList();
+            ArrayList dirNames = new ArrayList();
             Global.DeInfo.TelNet.Send("cd " + path);
             if (Global.DeInfo.TelNet.WaitForEx("#", "can't", 2).Equals(0))
             {
                 Global.DeInfo.TelNet.Send("ls");
                 if (Global.DeInfo.TelNet.WaitFor("#", 0).Equals(0))
                 {
-                    string strTmp = Global.DeInfo.TelNet.WorkingDataT.Replace("[0m", "<");
-                    string[] aa = strTmp.Split(new char[] { '<' });
-                    string bb = "";
-                    foreach (string cc in aa)
+                    string lsOutput = Global.DeInfo.TelNet.WorkingDataT.Replace("[0m", "<");
+                    string[] lsEntries = lsOutput.Split(new char[] { '<' });
+                    string dirName = "";
+                    foreach (string entry in lsEntries)
                     {
-                        string dd = cc;
-                        int index = dd.IndexOf("m");
-                        if (index != -1 && dd.Length > index)
+                        int index = entry.IndexOf("m");
+                        if (index != -1 && entry.Length > index)
                         {
-                            bb = dd.Substring(index + 1, dd.Length - index - 2);
-                            if (bb.IndexOf(".") == -1)
-                                arrayListTmp.Add(bb);
+                            dirName = entry.Substring(index + 1, entry.Length - index - 2);
+                            if (dirName.IndexOf(".") == -1)
+                                dirNames.Add(dirName);
                         }
                     }                    
                 }
@@ -106,15 +105,15 @@ namespace ZMM100UPTOOL.UI
             {
                 return;
             }
-            foreach (object o in arrayListTmp)
+            foreach (object o in dirNames)
             {
-                string dd = (string)o;
-                if (dd.IndexOf("bmp/") != -1 || dd.IndexOf("commonres/") != -1)
+                string dirName = (string)o;
+                if (dirName.IndexOf("bmp/") != -1 || dirName.IndexOf("commonres/") != -1)
                 {
-                    int index = dd.IndexOf("mtdblock");
-                    treeView1.Nodes.Add(path + "/" + dd, path + "/" + dd);
+                    int index = dirName.IndexOf("mtdblock");
+                    treeView1.Nodes.Add(path + "/" + dirName, path + "/" + dirName);
                 }
-                DeviceAllNodesPic(path + "/" + dd);
+                DeviceAllNodesPic(path + "/" + dirName);
             }
         }
 
@@ -127,11 +126,10 @@ namespace ZMM100UPTOOL.UI
             string[] dirs = Directory.GetDirectories(path);
             foreach (string dir in dirs)
             {
-                string dd = dir;
-                if (dd.IndexOf("bmp/") != -1 || dd.IndexOf("commonres/") != -1)
+                if (dir.IndexOf("bmp/") != -1 || dir.IndexOf("commonres/") != -1)
                 {
-                    int index = dd.IndexOf("mtdblock");
-                    treeView1.Nodes.Add(dd, dd.Remove(0, index));
+                    int index = dir.IndexOf("mtdblock");
+                    treeView1.Nodes.Add(dir, dir.Remove(0, index));
                 }
                 AllNodesPic(dir);                
             }
@@ -156,14 +154,14 @@ namespace ZMM100UPTOOL.UI
                 if (Global.DevFirmPath.ContainsKey(e.Node.Name))
                 {
                     lsv_preparam.Items.Clear();
-                    string aa = Global.DevFirmPath[e.Node.Name]; 
-                    string[] bb = aa.Split(new char[]{','});
+                    string fileNames = Global.DevFirmPath[e.Node.Name]; 
+                    string[] fileList = fileNames.Split(new char[]{','});
                     
-                    foreach (string cc in bb)
+                    foreach (string fileName in fileList)
                     {
-                        if (!string.IsNullOrEmpty(cc) && (cc.EndsWith(".png") || cc.EndsWith(".bmp") || cc.EndsWith(".gif") || cc.EndsWith(".jpg")))
+                        if (!string.IsNullOrEmpty(fileName) && (fileName.EndsWith(".png") || fileName.EndsWith(".bmp") || fileName.EndsWith(".gif") || fileName.EndsWith(".jpg")))
                         {
-                            lsv_preparam.Items.Add(new ListViewItem(new string[] { (lsv_preparam.Items.Count + 1).ToString(), cc, "",e.Node.Name + cc}));
+                            lsv_preparam.Items.Add(new ListViewItem(new string[] { (lsv_preparam.Items.Count + 1).ToString(), fileName, "",e.Node.Name + fileName}));
                         }
                     }
                 }              
@@ -182,8 +180,8 @@ namespace ZMM100UPTOOL.UI
         {
             if (!Global.DeInfo.DeviceLoginStatus)
             {
-                String tmp9 = Language.LoadStrByName("DevNoConnect");
-                Global.ToolTipMessage.Show(tmp9, this, this.Width / 2 - tmp9.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
+                String tip = Language.LoadStrByName("DevNoConnect");
+                Global.ToolTipMessage.Show(tip, this, this.Width / 2 - tip.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
                 return "-1";
             }
             string[][] cmds = new string[][]{new string[]{"cd /mnt/" ,"#","can't",Language.LoadStrByName("CommandFailed"),"3",""}
@@ -198,20 +196,20 @@ namespace ZMM100UPTOOL.UI
                 if (lsv_preparam.SelectedItems.Count > 0)
                 {
                     String fileName = string.Empty;
-                    String Tmp9;
+                    String tip;
                     fileName = lsv_preparam.FocusedItem.SubItems[3].Text;
                     if (!Global.DeInfo.DeviceLoginStatus)
                     {
-                        Tmp9 = Language.LoadStrByName("DevNoConnect");
-                        Global.ToolTipMessage.Show(Tmp9, this, this.Width / 2 - Tmp9.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
+                        tip = Language.LoadStrByName("DevNoConnect");
+                        Global.ToolTipMessage.Show(tip, this, this.Width / 2 - tip.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
                         return;
                     }
                     TelnetUPGetPictureFile(fileName);
                     picPathAll = Global.DeInfo.TftpCFG[0].RootPath + "\\" + fileName.Replace("/", "\\");
                     if (!File.Exists(picPathAll))
                     {
-                        Tmp9 = Language.LoadStrByName("FileLoadFailed");
-                        Global.ToolTipMessage.Show(Tmp9, this, this.Width / 2 - Tmp9.Length / 2, this.Height / 2, Global.ToolTipMessageSec2);
+                        tip = Language.LoadStrByName("FileLoadFailed");
+                        Global.ToolTipMessage.Show(tip, this, this.Width / 2 - tip.Length / 2, this.Height / 2, Global.ToolTipMessageSec2);
                         return;
                     }
                     FileStream fs = new FileStream(picPathAll, FileMode.Open, FileAccess.Read, FileShare.Read);
@@ -248,8 +246,8 @@ namespace ZMM100UPTOOL.UI
             }
             else
             {
-                ResourceUpPictureShow tmp = new ResourceUpPictureShow(picPathAll);
-                tmp.ShowDialog(this);
+                ResourceUpPictureShow pictureShow = new ResourceUpPictureShow(picPathAll);
+                pictureShow.ShowDialog(this);
             }
         }
 
@@ -258,7 +256,7 @@ namespace ZMM100UPTOOL.UI
             Cursor = Cursors.Hand;
             if (!toolTip1.Active)
             {
-                toolTip1.Show(Language.LoadStrByName("RePicAttention"), pb_image, new Point(e.X + 15, e.Y + 15), 5000);
+                toolTip1.Show(Language.LoadStrByName("RePicAttention"), pb_image, new Point(e.X + 15, e.Y + 15), Global.ToolTipMessageSec3);
                 toolTip1.Active = true;
             }            
         }
@@ -309,22 +307,22 @@ namespace ZMM100UPTOOL.UI
                             else
                             {
                                 e.Item.Checked = false;
-                                String Tmp9 = string.Format(Language.LoadStrByName("SelectedFileNotConformityEX"), image1.Size.ToString());
-                                Global.ToolTipMessage.Show(Tmp9, this, this.Width / 2 - Tmp9.Length / 2, this.Height / 2, Global.ToolTipMessageSec3);
+                                String tip = string.Format(Language.LoadStrByName("SelectedFileNotConformityEX"), image1.Size.ToString());
+                                Global.ToolTipMessage.Show(tip, this, this.Width / 2 - tip.Length / 2, this.Height / 2, Global.ToolTipMessageSec3);
                             }
                         }
                         catch (Exception)
                         {
                             e.Item.Checked = false;
-                            String Tmp9 = Language.LoadStrByName("SelectedFileNotConformity");
-                            Global.ToolTipMessage.Show(Tmp9, this, this.Width / 2 - Tmp9.Length / 2, this.Height / 2, Global.ToolTipMessageSec3);
+                            String tip = Language.LoadStrByName("SelectedFileNotConformity");
+                            Global.ToolTipMessage.Show(tip, this, this.Width / 2 - tip.Length / 2, this.Height / 2, Global.ToolTipMessageSec3);
                         }
                     }
                     else
                     {
                         e.Item.Checked = false;
-                        String Tmp9 = string.Format(Language.LoadStrByName("SelectedFileNotConformityEX"), tmpExt);
-                        Global.ToolTipMessage.Show(Tmp9, this, this.Width / 2 - Tmp9.Length / 2, this.Height / 2, Global.ToolTipMessageSec3);
+                        String tip = string.Format(Language.LoadStrByName("SelectedFileNotConformityEX"), tmpExt);
+                        Global.ToolTipMessage.Show(tip, this, this.Width / 2 - tip.Length / 2, this.Height / 2, Global.ToolTipMessageSec3);
                     }
                 }
                 else
@@ -342,8 +340,8 @@ namespace ZMM100UPTOOL.UI
         {
             if (!Global.DeInfo.DeviceLoginStatus)
             {
-                String Tmp9 = Language.LoadStrByName("DevNoConnect");
-                Global.ToolTipMessage.Show(Tmp9, this, this.Width / 2 - Tmp9.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
+                String tip = Language.LoadStrByName("DevNoConnect");
+                Global.ToolTipMessage.Show(tip, this, this.Width / 2 - tip.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
                 return "-1";
             }
             string[][] cmds = new string[][]{new string[]{"cd /mnt" , "#","can't",Language.LoadStrByName("CommandFailed"),"3",""}
@@ -357,14 +355,14 @@ namespace ZMM100UPTOOL.UI
             {
                 if (!Global.DeInfo.DeviceLoginStatus)
                 {
-                    String Tmp9 = Language.LoadStrByName("DevNoConnect");
-                    Global.ToolTipMessage.Show(Tmp9, this, this.Width / 2 - Tmp9.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
+                    String tip = Language.LoadStrByName("DevNoConnect");
+                    Global.ToolTipMessage.Show(tip, this, this.Width / 2 - tip.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
                     return;
                 }
                 if (!Global.TelnetLogin())
                 {
-                    String Tmp9 = Language.LoadStrByName("DevNoConnect");
-                    Global.ToolTipMessage.Show(Tmp9, this, this.Width / 2 - Tmp9.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
+                    String tip = Language.LoadStrByName("DevNoConnect");
+                    Global.ToolTipMessage.Show(tip, this, this.Width / 2 - tip.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
                     return;
                 }
                 if (lsv_preparam.CheckedItems.Count > 0)
@@ -389,8 +387,8 @@ namespace ZMM100UPTOOL.UI
                 }
                 else
                 {
-                    String Tmp9 = Language.LoadStrByName("NoSelect");
-                    Global.ToolTipMessage.Show(Tmp9, this, this.Width / 2 - Tmp9.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
+                    String tip = Language.LoadStrByName("NoSelect");
+                    Global.ToolTipMessage.Show(tip, this, this.Width / 2 - tip.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
                     return;
                 }
             }

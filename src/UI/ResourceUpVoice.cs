@@ -191,8 +191,8 @@ namespace ZMM100UPTOOL.UI
                         Global.ClearDir(Global.DeInfo.TftpCFG[0].RootPath);
                         string wav_TarFile = "wavres.tgz";//nand文件名
 
-                        string up_TarFile = LinuxCMD.TelnetUploadFile(wav_TarFile, "/mnt/mtdblock",0);
-                        if (up_TarFile.Equals("0"))
+                        string uploadState = LinuxCMD.TelnetUploadFile(wav_TarFile, "/mnt/mtdblock",0);
+                        if (uploadState.Equals("0"))
                         {
                             string tar_extractPath = Global.DeInfo.TftpCFG[0].RootPath + "\\" + wav_TarFile.Replace(".tgz","");
                             if (!ICSharp.ExtractTGZ(Global.DeInfo.TftpCFG[0].RootPath + "\\" + wav_TarFile, tar_extractPath))
@@ -472,12 +472,12 @@ namespace ZMM100UPTOOL.UI
                             }
                             else
                             {
-                                string wavPath = Global.DeInfo.TftpCFG[0].RootPath + "\\wavres\\wav";
-                                if (System.IO.File.Exists(wavPath + "\\" + lsv_preparam.CheckedItems[i].SubItems[1].Text))
+                                string localWavDir = Global.DeInfo.TftpCFG[0].RootPath + "\\wavres\\wav";
+                                if (System.IO.File.Exists(localWavDir + "\\" + lsv_preparam.CheckedItems[i].SubItems[1].Text))
                                 {
-                                    System.IO.File.Delete(wavPath + "\\" + lsv_preparam.CheckedItems[i].SubItems[1].Text);
+                                    System.IO.File.Delete(localWavDir + "\\" + lsv_preparam.CheckedItems[i].SubItems[1].Text);
                                 }
-                                string moveState = FileClass.MoveFile(lsv_preparam.CheckedItems[i].SubItems[2].Text, wavPath, lsv_preparam.CheckedItems[i].SubItems[1].Text);
+                                string moveState = FileClass.MoveFile(lsv_preparam.CheckedItems[i].SubItems[2].Text, localWavDir, lsv_preparam.CheckedItems[i].SubItems[1].Text);
                                 if (!moveState.Equals("0"))
                                 {
                                     Thread.Sleep(Global.SleepSeconds);
@@ -834,10 +834,10 @@ namespace ZMM100UPTOOL.UI
                     else//AA-tea固件
                     {
                         lsv_preparam.Items.Clear();
-                        string wavPath = Global.DeInfo.TftpCFG[0].RootPath + "\\wavres\\wav";
-                        if (System.IO.Directory.Exists(wavPath))
+                        string localWavDir = Global.DeInfo.TftpCFG[0].RootPath + "\\wavres\\wav";
+                        if (System.IO.Directory.Exists(localWavDir))
                         {
-                            DirectoryInfo di = new DirectoryInfo(wavPath);
+                            DirectoryInfo di = new DirectoryInfo(localWavDir);
                             FileInfo[] files = di.GetFiles();
                             if (files.Length > 0)
                             {

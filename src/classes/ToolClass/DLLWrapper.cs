@@ -8,7 +8,7 @@ namespace ZMM100UPTOOL.classes
     {
         //load
         [DllImport("Kernel32",EntryPoint = "LoadLibrary")]
-        public static extern int LoadLibrary(string funcname);
+        public static extern int LoadLibrary(string libFileName);
 
         //get address funtion of Name
         [DllImport("Kernel32", EntryPoint = "GetProcAddress")]
