@@ -9,7 +9,7 @@ namespace ZMM100UPTOOL.UI
 
     public class ResourceUpPictureShow : Form
     {
-        private const int CS_DropSHADOW = 0x20000;
+        private const int CS_DROPSHADOW = 0x20000;
         private System.ComponentModel.IContainer components = null;
         private static Bitmap image = null;
         private Label lbl_picInfo;
@@ -58,7 +58,7 @@ namespace ZMM100UPTOOL.UI
                 FileInfo info = new FileInfo(path);
                 this.lbl_picName.Text = Language.LoadStrByName("Name") + info.Name;
                 this.lbl_picSize.Text = Language.LoadStrByName("Size1") + info.Length;
-                Global.SetClassLong(this.Handle, GCL_STYLE, Global.GetClassLong(this.Handle, GCL_STYLE) | CS_DropSHADOW);
+                Global.SetClassLong(this.Handle, GCL_STYLE, Global.GetClassLong(this.Handle, GCL_STYLE) | CS_DROPSHADOW);
                 Global.SetFormRoundRectRgn(this, 6);
             }
         }

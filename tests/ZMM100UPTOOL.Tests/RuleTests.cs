@@ -1,4 +1,4 @@
-// The rules, branches and error paths that jobs 9-16 (and the file moves of all jobs) rest on, related cases grouped.
+// The rules, branches and error paths that the pages (and the file moves of all tests) rest on, related cases grouped.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -124,7 +124,7 @@ namespace ZMM100UPTOOL.Tests
         public void ICSharp_TgzRoundTrip_BrokenArchiveFails()
         {
             string d = Kit.TempDir("tgz");
-            U.Wav(d + "/src/wav/0.wav", 0x30);
+            Helpers.Wav(d + "/src/wav/0.wav", 0x30);
             File.WriteAllText(d + "/src/LANGUAGE.E", "Welcome=Welcome\n");
             ICSharp.CreateTarGZ(d + "\\all.tgz", d + "/src");
             Assert.Equal(new[] { "LANGUAGE.E", "wav/", "wav/0.wav" },
@@ -148,17 +148,17 @@ namespace ZMM100UPTOOL.Tests
             Kit.Ui(() =>
             {
                 MainForm main = Kit.OpenMain();
-                FunctionOnOffList verify = U.Lists(Kit.Page<Panel>(main, "bt_function"))[1];
-                myRadioButtonSwitch card = U.Switch(verify, "CardOnly"), face = U.Switch(verify, "FaceVerify");
+                FunctionOnOffList verify = Helpers.Lists(Kit.Page<Panel>(main, "bt_function"))[1];
+                myRadioButtonSwitch card = Helpers.Switch(verify, "CardOnly"), face = Helpers.Switch(verify, "FaceVerify");
                 Kit.Tick(card, "mycb_fun");
                 Kit.Tick(face, "mycb_fun");
                 Assert.True(face.Checked);
                 Assert.False(card.Checked);
-                U.Ok(verify);
+                Helpers.Ok(verify);
                 Assert.Equal(Kit.Str("DevFirmNoConnect"), Kit.Tip());
 
                 Kit.Login(main);
-                U.Ok(U.Lists(Kit.Page<Panel>(main, "bt_function"))[1]);
+                Helpers.Ok(Helpers.Lists(Kit.Page<Panel>(main, "bt_function"))[1]);
                 Assert.Equal(Kit.Str("NoSelect"), Kit.Tip());
                 Assert.Equal("1", Kit.Option("~FaceFunOn"));
             });
@@ -170,12 +170,12 @@ namespace ZMM100UPTOOL.Tests
         {
             Kit.Ui(() =>
             {
-                U.InDialog<ParamCFG>(() => Kit.Click(Kit.OpenMain(), "bt_paramCfg"), f =>
+                Helpers.InDialog<ParamCFG>(() => Kit.Click(Kit.OpenMain(), "bt_paramCfg"), f =>
                 {
                     List<string> texts = Kit.Answer(DialogResult.OK, DialogResult.OK);
-                    U.Fill(f, "KeyBeep", "Another name", "KeyBeep=1", "KeyBeep=0");
+                    Helpers.Fill(f, "KeyBeep", "Another name", "KeyBeep=1", "KeyBeep=0");
                     Kit.Click(f, "bt_setParam");
-                    U.Fill(f, "OtherSign", "Key beep", "KeyBeep=1", "KeyBeep=0");
+                    Helpers.Fill(f, "OtherSign", "Key beep", "KeyBeep=1", "KeyBeep=0");
                     Kit.Click(f, "bt_setParam");
                     Assert.Equal(new[] { "FunSign功能标识已经存在！", "FunName功能名已经存在！" }, texts);
                     Assert.Equal(1, DataAccess.dataTable("select * from FunctionCFG where FunSign in ('KeyBeep','OtherSign')").Rows.Count);
@@ -189,19 +189,19 @@ namespace ZMM100UPTOOL.Tests
         {
             dev.Use(1);
             string dir = Kit.TempDir("pictures");
-            string small = U.Bmp(dir + "/small.bmp", 8, 8);
+            string small = Helpers.Bmp(dir + "/small.bmp", 8, 8);
             Kit.Ui(() =>
             {
                 MainForm main = Kit.OpenMain();
                 Kit.Login(main);
                 ResourceUpPicture page = Kit.Page<ResourceUpPicture>(main, "bt_picture");
-                U.ClickNode(Kit.Get<TreeView>(page, "treeView1"), "mtdblock/bmp/");
+                Helpers.ClickNode(Kit.Get<TreeView>(page, "treeView1"), "mtdblock/bmp/");
                 ListView lv = Kit.Get<ListView>(page, "lsv_preparam");
                 string refused = Kit.Str("SelectedFileNotConformityEX");
-                U.ChooseNext(small);
+                Helpers.ChooseNext(small);
                 lv.Items[1].Checked = true;
                 Assert.Equal(string.Format(refused, ".jpg"), Kit.Tip());
-                U.ChooseNext(small);
+                Helpers.ChooseNext(small);
                 lv.Items[0].Checked = true;
                 Assert.Equal(string.Format(refused, new System.Drawing.Size(16, 8)), Kit.Tip());
                 Assert.Equal(0, lv.CheckedItems.Count);
@@ -214,7 +214,7 @@ namespace ZMM100UPTOOL.Tests
         public void Voices_Type2_PlayedAndReplacedThroughWavresTgz()
         {
             Change(2);
-            string wav = U.Wav(Kit.TempDir("voices2") + "/new.wav", 0x77);
+            string wav = Helpers.Wav(Kit.TempDir("voices2") + "/new.wav", 0x77);
             Kit.Ui(() =>
             {
                 MainForm main = Kit.OpenMain();
@@ -224,10 +224,10 @@ namespace ZMM100UPTOOL.Tests
                 Assert.Equal(new[] { "0.wav", "1.wav", "2.wav", "E_0.wav", "E_1.wav", "E_2.wav", "S_0.wav", "S_1.wav", "S_2.wav", "key.wav" },
                     lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).OrderBy(n => n, StringComparer.Ordinal));
                 ListViewItem e1 = lv.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "E_1.wav");
-                U.Select(e1);
-                Assert.Contains("PlaySound ", U.Stderr(() => Kit.Click(page, "bt_voicePlay")));
+                Helpers.Select(e1);
+                Assert.Contains("PlaySound ", Helpers.Stderr(() => Kit.Click(page, "bt_voicePlay")));
 
-                U.ChooseNext(wav);
+                Helpers.ChooseNext(wav);
                 e1.Checked = true;
                 Kit.Click(page, "bt_voiceUp");
                 Assert.Equal(Kit.Str("UpComplete") + "," + Kit.Str("ParamSetSuccess"), Kit.Message());
@@ -286,13 +286,13 @@ namespace ZMM100UPTOOL.Tests
         {
             dev.Use(1);
             string firm = Kit.TempDir("firm") + "/mtdblock";
-            U.Bmp(Directory.CreateDirectory(firm + "/bmp").FullName + "/logo.bmp", 16, 8);
-            U.Wav(firm + "/wav/0.wav", 0x40);
+            Helpers.Bmp(Directory.CreateDirectory(firm + "/bmp").FullName + "/logo.bmp", 16, 8);
+            Helpers.Wav(firm + "/wav/0.wav", 0x40);
             Kit.Ui(() =>
             {
                 MainForm main = Kit.OpenMain();
                 Kit.Login(main, "bt_sysLogin");
-                U.InDialog<FirmfileSelect>(() => Kit.Click(main, "bt_firmfileSelect"), f =>
+                Helpers.InDialog<FirmfileSelect>(() => Kit.Click(main, "bt_firmfileSelect"), f =>
                 {
                     TreeView tree = Kit.Get<TreeView>(f, "treeView1");
                     Func<string[]> nodes = () => tree.Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray();
@@ -303,19 +303,19 @@ namespace ZMM100UPTOOL.Tests
                     // device files with no listing cached: the listing is fetched, the local folder chosen before stays
                     Kit.ChooseDir(f, "myds_firmPath", firm);
                     Global.DevFirmPath.Clear();
-                    U.Press(Kit.Get<myRadioButton>(f, "myrb_deviceSel"));
+                    Helpers.Press(Kit.Get<myRadioButton>(f, "myrb_deviceSel"));
                     Assert.Contains("mtdblock/options.cfg", nodes());
                     Assert.True(File.Exists(firm + "/wav/0.wav"));
-                    U.Press(Kit.Get<myRadioButton>(f, "myrb_pictureSel"));
+                    Helpers.Press(Kit.Get<myRadioButton>(f, "myrb_pictureSel"));
                     Assert.Equal(new[] { "mtdblock/bmp/", "mtdblock/commonres/" }, nodes());
-                    U.Press(Kit.Get<myRadioButton>(f, "myrb_wavSel"));
+                    Helpers.Press(Kit.Get<myRadioButton>(f, "myrb_wavSel"));
                     Assert.Equal(new[] { "mtdblock/wav/" }, nodes());
-                    U.Press(Kit.Get<myRadioButton>(f, "myrb_languageSel"));
+                    Helpers.Press(Kit.Get<myRadioButton>(f, "myrb_languageSel"));
                     Assert.Equal(new[] { "mtdblock/language/" }, nodes());
 
-                    U.Press(Kit.Get<myRadioButton>(f, "myrb_localSel"));
+                    Helpers.Press(Kit.Get<myRadioButton>(f, "myrb_localSel"));
                     Kit.ChooseDir(f, "myds_firmPath", firm);
-                    U.Press(Kit.Get<myRadioButton>(f, "myrb_pictureSel"));
+                    Helpers.Press(Kit.Get<myRadioButton>(f, "myrb_pictureSel"));
                     Assert.Equal(new[] { firm + "/bmp" }, nodes());
                 });
             });

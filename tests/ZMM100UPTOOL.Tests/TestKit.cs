@@ -1,4 +1,4 @@
-// Shared kit of the job tests: the device stand-in as a collection fixture, one UI thread for the program's forms,
+// Shared kit of the tests: the device stand-in as a collection fixture, one UI thread for the program's forms,
 // and helpers that drive the program's forms and controls as a user does (buttons, text boxes, file and folder
 // choices, message boxes) and read what it shows (wait window message, tool tips).
 using System;

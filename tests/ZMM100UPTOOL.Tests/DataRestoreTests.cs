@@ -7,12 +7,12 @@ using ZMM100UPTOOL.UI;
 namespace ZMM100UPTOOL.Tests
 {
     [Collection(Kit.Device)]
-    public class Job07DataRestoreTests
+    public class DataRestoreTests
     {
         readonly DeviceFixture dev;
-        public Job07DataRestoreTests(DeviceFixture dev) { this.dev = dev; }
+        public DataRestoreTests(DeviceFixture dev) { this.dev = dev; }
 
-        // Job 7: job 5's backups (user data, configuration, user photos) go back to the device; "yes" to the reboot
+        // The data backups (user data, configuration, user photos) go back to the device; "yes" to the reboot
         // question restarts it (telnet sessions end). A file of the wrong kind is refused by the file-select check; a
         // part that fails is shown as failed.
         [Fact]

@@ -5,12 +5,12 @@ using ZMM100UPTOOL.UI;
 namespace ZMM100UPTOOL.Tests
 {
     [Collection(Kit.Device)]
-    public class Job05DataBakTests
+    public class DataBakTests
     {
         readonly DeviceFixture dev;
-        public Job05DataBakTests(DeviceFixture dev) { this.dev = dev; }
+        public DataBakTests(DeviceFixture dev) { this.dev = dev; }
 
-        // Job 5, type 1: "select all" backs up business, config, user and attendance photos; nothing chosen and
+        // Type 1: "select all" backs up business, config, user and attendance photos; nothing chosen and
         // no folder chosen are refused first.
         [Fact]
         public void DataBak_Type1_BacksUpAllKinds()
@@ -43,7 +43,7 @@ namespace ZMM100UPTOOL.Tests
             Kit.SameFiles(Kit.Unpack(Path.Combine(dir, Kit.Sn1 + "_AttendancePhoto.tgz")), Kit.Mtd + "/data/capture", "pass/1_20240102080000.jpg");
         }
 
-        // Job 5, type 2: business tgz (.dat files and zkface.db), options.cfg and user photos.
+        // Type 2: business tgz (.dat files and zkface.db), options.cfg and user photos.
         [Fact]
         public void DataBak_Type2_BacksUpBusinessConfigAndPhotos()
         {

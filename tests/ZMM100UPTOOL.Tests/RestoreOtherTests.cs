@@ -6,12 +6,12 @@ using ZMM100UPTOOL.UI;
 namespace ZMM100UPTOOL.Tests
 {
     [Collection(Kit.Device)]
-    public class Job08RestoreOtherTests
+    public class RestoreOtherTests
     {
         readonly DeviceFixture dev;
-        public Job08RestoreOtherTests(DeviceFixture dev) { this.dev = dev; }
+        public RestoreOtherTests(DeviceFixture dev) { this.dev = dev; }
 
-        // Job 8: job 6's language.tgz (type 1) and wav.tgz (entries mtdblock/...) land back on the device; a file
+        // The other backups' language.tgz (type 1) and wav.tgz (entries mtdblock/...) land back on the device; a file
         // that is not a .tgz is refused.
         [Fact]
         public void RestoreOther_PutsLanguageAndVoiceTgzBack()

@@ -5,12 +5,12 @@ using ZMM100UPTOOL.UI;
 namespace ZMM100UPTOOL.Tests
 {
     [Collection(Kit.Device)]
-    public class Job01StartTests
+    public class StartTests
     {
         readonly DeviceFixture dev;
-        public Job01StartTests(DeviceFixture dev) { this.dev = dev; }
+        public StartTests(DeviceFixture dev) { this.dev = dev; }
 
-        // Job 1: StartLogo and then the main window, their texts from the language file.
+        // StartLogo and then the main window, their texts from the language file.
         [Fact]
         public void Start_ShowsStartLogoThenMainWindowWithLanguageTexts()
         {

@@ -6,12 +6,12 @@ using ZMM100UPTOOL.UI;
 namespace ZMM100UPTOOL.Tests
 {
     [Collection(Kit.Device)]
-    public class Job06DataBakOtherTests
+    public class DataBakOtherTests
     {
         readonly DeviceFixture dev;
-        public Job06DataBakOtherTests(DeviceFixture dev) { this.dev = dev; }
+        public DataBakOtherTests(DeviceFixture dev) { this.dev = dev; }
 
-        // Job 6: firmware data, voice, language, pictures: each a tgz (entries mtdblock/...) of the device's files of that kind.
+        // Firmware data, voice, language, pictures: each a tgz (entries mtdblock/...) of the device's files of that kind.
         [Fact]
         public void DataBakOther_PacksEachKindOfDeviceFiles()
         {

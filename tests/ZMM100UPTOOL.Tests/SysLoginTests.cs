@@ -4,12 +4,12 @@ using ZMM100UPTOOL.UI;
 namespace ZMM100UPTOOL.Tests
 {
     [Collection(Kit.Device)]
-    public class Job03SysLoginTests
+    public class SysLoginTests
     {
         readonly DeviceFixture dev;
-        public Job03SysLoginTests(DeviceFixture dev) { this.dev = dev; }
+        public SysLoginTests(DeviceFixture dev) { this.dev = dev; }
 
-        // Job 3: system login (telnet only): firmware type and MAC read; a wrong password is refused.
+        // System login (telnet only): firmware type and MAC read; a wrong password is refused.
         [Fact]
         public void SysLogin_ReadsFirmTypeAndMac()
         {

@@ -6,12 +6,12 @@ using ZMM100UPTOOL.UI;
 namespace ZMM100UPTOOL.Tests
 {
     [Collection(Kit.Device)]
-    public class Job04TftpSetTests
+    public class TftpSetTests
     {
         readonly DeviceFixture dev;
-        public Job04TftpSetTests(DeviceFixture dev) { this.dev = dev; }
+        public TftpSetTests(DeviceFixture dev) { this.dev = dev; }
 
-        // Job 4: TFTPSet saves address, port and root folder; the next login's transfers use them. A bad port is refused.
+        // TFTPSet saves address, port and root folder; the next login's transfers use them. A bad port is refused.
         [Fact]
         public void TftpSet_SavesConfigUsedByNextLogin()
         {

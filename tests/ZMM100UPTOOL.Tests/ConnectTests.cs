@@ -6,12 +6,12 @@ using ZMM100UPTOOL.UI;
 namespace ZMM100UPTOOL.Tests
 {
     [Collection(Kit.Device)]
-    public class Job02ConnectTests
+    public class ConnectTests
     {
         readonly DeviceFixture dev;
-        public Job02ConnectTests(DeviceFixture dev) { this.dev = dev; }
+        public ConnectTests(DeviceFixture dev) { this.dev = dev; }
 
-        // Job 2: firmware connect: SDK link and telnet login, TFTP server up, device info shown in the main window.
+        // Firmware connect: SDK link and telnet login, TFTP server up, device info shown in the main window.
         [Fact]
         public void Connect_ReadsDeviceInfoIntoMainWindow()
         {
@@ -31,7 +31,7 @@ namespace ZMM100UPTOOL.Tests
             });
         }
 
-        // Job 2 refusals: empty IP, illegal IP, comm password with letters, wrong comm password (-6),
+        // Refusals: empty IP, illegal IP, comm password with letters, wrong comm password (-6),
         // wrong telnet password, TFTP address that is not this machine's (opens TFTPSet), a setting that fails.
         [Fact]
         public void Connect_RefusesBadInput()
