@@ -129,7 +129,8 @@ namespace ZMM100UPTOOL.UI
                 {
                     Label lbl = (Label)ctl;
                     lbl.Visible = false;
-                    e.Graphics.DrawString(lbl.Text, lbl.Font, new SolidBrush(lbl.ForeColor), new RectangleF(lbl.Left - line.Left, lbl.Top - line.Top, lbl.Width, lbl.Height));
+                    using (SolidBrush brush = new SolidBrush(lbl.ForeColor))
+                    e.Graphics.DrawString(lbl.Text, lbl.Font, brush, new RectangleF(lbl.Left - line.Left, lbl.Top - line.Top, lbl.Width, lbl.Height));
                 }
             }
 

@@ -552,9 +552,10 @@ namespace ZMM100UPTOOL.UI
 				{
 					Label f = (Label)c;
 					f.Visible = false;
+					using (SolidBrush brush = new SolidBrush(f.ForeColor))
 					e.Graphics.DrawString(f.Text,
 					                      f.Font,
-					                      new SolidBrush(f.ForeColor),
+					                      brush,
 					                      new RectangleF(f.Left-pb.Left,
 					                                     f.Top-pb.Top,
 					                                     f.Width,
@@ -776,7 +777,10 @@ namespace ZMM100UPTOOL.UI
                         strResult = LinuxCMD.TelnetUserdataBak("backup","business",ref reFileName);   
                     }else{
 	                    filename = "mtdblock";
-	                    DeviceAllDatFile("/mnt/mtdblock",ref ResourcePath);
+	                    if(!DeviceAllDatFile("/mnt/mtdblock",ref ResourcePath))
+	                    {
+		                    return;
+	                    }
 	                    if (System.IO.Directory.Exists(Global.DeInfo.TftpCFG[0].RootPath + "\\" + filename))
                         {
                             Directory.Delete(Global.DeInfo.TftpCFG[0].RootPath + "\\" + filename,true);
@@ -841,7 +845,7 @@ namespace ZMM100UPTOOL.UI
                         photopath =  "/mnt/mtdblock";
                     }
                     
-                    string strResult1 ="0" ;
+                    string strResult1 =strResult ;
                     bool noPhotos=false;
                     if(strResult.Equals("0"))//方便临时修改
                     {
@@ -896,7 +900,7 @@ namespace ZMM100UPTOOL.UI
                     
                     //没有找到现有的光标指令，先打压缩包
                     strResult = LinuxCMD.TelnetBakUserDate(filename, "/mnt/mtdblock/data", linuxfilename);
-                    strResult1 ="0" ;
+                    strResult1 =strResult ;
                     bool noPhotos=false;
                     if (strResult.Equals("0"))
                     {
@@ -1720,7 +1724,7 @@ namespace ZMM100UPTOOL.UI
             }
         }
         
-        private void DeviceAllDatFile(string path, ref List<string> ResourcePath) {
+        private bool DeviceAllDatFile(string path, ref List<string> ResourcePath) {
         	try
             {
                 ResourcePath.Clear();
@@ -1738,15 +1742,16 @@ namespace ZMM100UPTOOL.UI
                 }else{
                 	Thread.Sleep(Global.SleepSeconds);
                 	WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("LoadingDirectoryFailed"),1);
-                    return;
+                    return false;
                 }
-                
+                return true;
             }
              catch (Exception ex)
             {
                 SaveLog.WriteLog2File(ZMM100UPTOOL.Program.GetLogPath(), "DeviceAllDatFile()>>>" + ex.ToString());
                 Thread.Sleep(Global.SleepSeconds);
-                WaitFormService.SetWaitFormCaptionEX("", "",2);
+                WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("LoadingDirectoryFailed"),1);
+                return false;
             }
         }
         void bt_dataBakOther_Click(object sender, EventArgs e)
@@ -1959,9 +1964,10 @@ namespace ZMM100UPTOOL.UI
 				{
 					Label f = (Label)c;
 					f.Visible = false;
+					using (SolidBrush brush = new SolidBrush(f.ForeColor))
 					e.Graphics.DrawString(f.Text,
 					                      f.Font,
-					                      new SolidBrush(f.ForeColor),
+					                      brush,
 					                      new RectangleF(f.Left-pb.Left,
 					                                     f.Top-pb.Top,
 					                                     f.Width,

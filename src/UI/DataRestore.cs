@@ -98,7 +98,8 @@ namespace ZMM100UPTOOL.UI
                 {
                     Label lbl = (Label)c;
                     lbl.Visible = false;
-                    e.Graphics.DrawString(lbl.Text, lbl.Font, new SolidBrush(lbl.ForeColor), new RectangleF(lbl.Left - pb.Left, lbl.Top - pb.Top, lbl.Width, lbl.Height));
+                    using (SolidBrush brush = new SolidBrush(lbl.ForeColor))
+                    e.Graphics.DrawString(lbl.Text, lbl.Font, brush, new RectangleF(lbl.Left - pb.Left, lbl.Top - pb.Top, lbl.Width, lbl.Height));
                 }
             }
         }
@@ -391,7 +392,7 @@ namespace ZMM100UPTOOL.UI
             {
                 ZMM100UPTOOL.classes.SaveLog.WriteLog2File(Program.GetLogPath(), "restoreUserData()>>>" + e2.ToString());
                 Thread.Sleep(Global.SleepSeconds);
-                WaitFormService.SetWaitFormCaptionEX("", "", 2);
+                WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("DataRestore"), Language.LoadStrByName("Failed"), 1);
             }
         }
         //数据还原
@@ -878,7 +879,8 @@ namespace ZMM100UPTOOL.UI
                 {
                     Label lbl = (Label)c;
                     lbl.Visible = false;
-                    e.Graphics.DrawString(lbl.Text, lbl.Font, new SolidBrush(lbl.ForeColor), new RectangleF(lbl.Left - pb.Left, lbl.Top - pb.Top, lbl.Width, lbl.Height));
+                    using (SolidBrush brush = new SolidBrush(lbl.ForeColor))
+                    e.Graphics.DrawString(lbl.Text, lbl.Font, brush, new RectangleF(lbl.Left - pb.Left, lbl.Top - pb.Top, lbl.Width, lbl.Height));
                 }
             }
         }

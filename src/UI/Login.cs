@@ -342,6 +342,10 @@ namespace ZMM100UPTOOL.UI
                             }
                             Thread.Sleep(Global.SleepSeconds);
                             WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("Con"), Language.LoadStrByName("UserOrPWDFailed"), 1);
+                            Global.DeInfo.DeviceSDKConStatus = false;
+                            if (Global.DeInfo.TelNet.isConnect()) Global.DeInfo.TelNet.Close();
+                            Global.DeInfo.TelNet = null;
+                            Global.DeInfo.DeviceLoginStatus = false;
                         }
                         else
                         {
@@ -706,7 +710,7 @@ namespace ZMM100UPTOOL.UI
          */
         private void mtb_devicePWD_UserControlTextChanged(object sender, EventArgs e)
         {
-            if (this.mtb_PWD.tbPasswordChar == '*')
+            if (this.mtb_devicePWD.tbPasswordChar == '*')
             {
                 if (this.mtb_devicePWD.tbText.Length >= 6)
                 {

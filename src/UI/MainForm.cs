@@ -82,7 +82,7 @@ namespace ZMM100UPTOOL.UI
          */
         private void bt_connect_Click(object sender, EventArgs e)
         {
-            new Login().ShowDialog(this);
+            using (Login login = new Login()) login.ShowDialog(this);
             if (!Global.DeInfo.DeviceLoginStatus)
             {
                 return;
@@ -187,6 +187,7 @@ namespace ZMM100UPTOOL.UI
                 lb_firmFiles.Items.Clear();
                 lb_firmFiles.Items.AddRange(firmfileSelect.selectedFiles.ToArray());
             }
+            firmfileSelect.Dispose();
         }
         #endregion
 

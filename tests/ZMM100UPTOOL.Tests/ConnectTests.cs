@@ -28,6 +28,14 @@ namespace ZMM100UPTOOL.Tests
                 // the main window then fetched the device's directory through the TFTP server
                 Assert.True(File.Exists(Path.Combine(Global.DeInfo.TftpCFG[0].RootPath, "mtdblockDir.txt")));
                 Assert.Contains("mtdblock/data/", Global.DevFirmPath.Keys);
+
+                // connecting again with a wrong telnet password drops the session and the link; the login window is freed
+                Login login = null;
+                Kit.WhenOpen<Login>(l => login = l);
+                Assert.Equal(Kit.Str("UserOrPWDFailed"), Kit.Login(main, pwd: "wrong"));
+                Assert.False(Global.DeInfo.DeviceLoginStatus || Global.DeInfo.DeviceSDKConStatus);
+                Assert.Null(Global.DeInfo.TelNet);
+                Assert.True(login.IsDisposed);
             });
         }
 

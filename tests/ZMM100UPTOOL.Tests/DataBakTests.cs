@@ -10,6 +10,16 @@ namespace ZMM100UPTOOL.Tests
         readonly DeviceFixture dev;
         public DataBakTests(DeviceFixture dev) { this.dev = dev; }
 
+        /// <summary>Presses "backup" while a folder stands where the device writes listFile (in its /tmp), so the
+        /// device's command that writes and sends that list fails.</summary>
+        static void Blocked(DataBak page, string listFile)
+        {
+            string blocker = Path.GetDirectoryName(Path.GetDirectoryName(Kit.Mtd)) + "/tmp/" + listFile;
+            Directory.CreateDirectory(blocker);
+            try { Kit.Click(page, "bt_dataBak"); }
+            finally { Directory.Delete(blocker); }
+        }
+
         // Type 1: "select all" backs up business, config, user and attendance photos; nothing chosen and
         // no folder chosen are refused first.
         [Fact]
@@ -30,6 +40,17 @@ namespace ZMM100UPTOOL.Tests
                 Kit.ChooseDir(page, "myds_savePath", dir);
                 Kit.Click(page, "bt_dataBak");
                 Assert.Equal(Kit.Str("BakupComplete"), Kit.Message());
+
+                // a photo list that the device cannot write fails that part of the backup
+                foreach (string[] part in new[] { new[] { "mycb_userPhotoData", "userPhotoFileList.txt", "UserPhoto" },
+                    new[] { "mycb_attphotoData", "AttendancePhtoFileList.txt", "AttPhoto" } })
+                {
+                    page = Kit.Page<DataBak>(main, "bt_dataBak");
+                    Kit.Tick(page, part[0]);
+                    Kit.ChooseDir(page, "myds_savePath", Kit.TempDir("bak1-" + part[2]));
+                    Blocked(page, part[1]);
+                    Assert.Equal(Kit.Str(part[2]) + Kit.Str("Failed"), Kit.Message());
+                }
             });
             foreach (string kind in new[] { "_business", "_config" })
             {
@@ -60,6 +81,13 @@ namespace ZMM100UPTOOL.Tests
                 Kit.ChooseDir(page, "myds_savePath", dir);
                 Kit.Click(page, "bt_dataBak");
                 Assert.Equal(Kit.Str("BakupComplete"), Kit.Message());
+
+                // a device directory listing that fails stops the user data backup with its failure
+                page = Kit.Page<DataBak>(main, "bt_dataBak");
+                Kit.Tick(page, "mycb_userData");
+                Kit.ChooseDir(page, "myds_savePath", Kit.TempDir("bak2-nolisting"));
+                Blocked(page, "mtdblockDir.txt");
+                Assert.Equal(Kit.Str("LoadingDirectoryFailed"), Kit.Message());
             });
             Kit.SameFiles(Kit.Unpack(Path.Combine(dir, Kit.Sn2 + "_business.tgz")), Kit.Mtd, "user.dat", "attlog.dat", "zkface.db");
             Assert.Equal(File.ReadAllText(Kit.Mtd + "/options.cfg"), File.ReadAllText(Path.Combine(dir, Kit.Sn2 + "_options.cfg")));

@@ -82,6 +82,7 @@ namespace ZMM100UPTOOL
             catch (Exception ex)
             {
                 SaveLog.WriteLog2File(Program.GetLogPath(), "TelnetLogin()>>>" + ex);
+                if (DeInfo.TelNet != null) DeInfo.TelNet.Close();
             }
             DeInfo.TelNet = null;
             DeInfo.DeviceLoginStatus = false;

@@ -52,6 +52,7 @@ namespace ZMM100UPTOOL
             catch (Exception ex)
             {
                 SaveLog.WriteLog2File(Program.GetLogPath(), "Telnet.Connect()>>>" + ex.Message);
+                Close();
                 return false;
             }
         }
