@@ -512,7 +512,8 @@ namespace ZMM100UPTOOL.UI
                 }
                 catch
                 {
-
+                    string str = Language.LoadStrByName("FileLoadFailed");
+                    Global.ToolTipMessage.Show(str, this, this.Width / 2 - str.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
                 }
             }
         }
@@ -865,7 +866,9 @@ namespace ZMM100UPTOOL.UI
             }
             catch
             {
-
+                string str = Language.LoadStrByName("FileLoadFailed");
+                Global.ToolTipMessage.Show(str, this, this.Width / 2 - str.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
+                treeView1.EndUpdate();
             }
         }
 
@@ -916,7 +919,7 @@ namespace ZMM100UPTOOL.UI
                             {
                                 TreeNode node = new TreeNode(info.FullName);
                                 tNode.Nodes.Add(node.Text, node.Text.Remove(0, node.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1));
-                                LoadDirNodes(info, n, node);
+                                LoadDirNodes(info, n, tNode.Nodes[node.Text]);
                             }
                         }
 

@@ -227,6 +227,7 @@ namespace ZMM100UPTOOL.UI
                     {
                         bool r = false;
                         bool noneSelected = true;
+                        bool anyFailed = false;
                         foreach (Control c in panel2.Controls)
                         {
                             if (c is myRadioButtonSwitch)
@@ -266,6 +267,7 @@ namespace ZMM100UPTOOL.UI
                                     if (!issucesse)
                                     {
                                         item.SetTextColor = System.Drawing.Color.Red;
+                                        anyFailed = true;
                                     }
                                     else
                                     {
@@ -291,7 +293,7 @@ namespace ZMM100UPTOOL.UI
                         }
                         else
                         {
-                            string message = Language.LoadStrByName("SetSucesse") + "," + Language.LoadStrByName("ParamSetSuccess");
+                            string message = anyFailed ? Language.LoadStrByName("OperationFailed") : Language.LoadStrByName("SetSucesse") + "," + Language.LoadStrByName("ParamSetSuccess");
                             int message_len = 0;
                             for (int j = 0; j < message.Length; j++)
                             {

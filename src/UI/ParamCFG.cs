@@ -193,6 +193,9 @@ namespace ZMM100UPTOOL.UI
             if (!string.IsNullOrEmpty(tb_paramOn.Text.Trim()))
             {
                 classes.Henry.HenryStrDec(tb_paramOn.Text.Trim(), ref paramOn);
+            }
+            if (!string.IsNullOrEmpty(tb_paramOff.Text.Trim()))
+            {
                 classes.Henry.HenryStrDec(tb_paramOff.Text.Trim(), ref paramOff);
             }
 

@@ -92,7 +92,7 @@ namespace ZMM100UPTOOL.UI
                     foreach (string entry in lsEntries)
                     {
                         int index = entry.IndexOf("m");
-                        if (index != -1 && entry.Length > index)
+                        if (index != -1 && entry.Length > index + 2)
                         {
                             dirName = entry.Substring(index + 1, entry.Length - index - 2);
                             if (dirName.IndexOf(".") == -1)
@@ -204,9 +204,9 @@ namespace ZMM100UPTOOL.UI
                         Global.ToolTipMessage.Show(tip, this, this.Width / 2 - tip.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
                         return;
                     }
-                    TelnetUPGetPictureFile(fileName);
+                    string getState = TelnetUPGetPictureFile(fileName);
                     picPathAll = Global.DeInfo.TftpCFG[0].RootPath + "\\" + fileName.Replace("/", "\\");
-                    if (!File.Exists(picPathAll))
+                    if (!getState.Equals("0") || !File.Exists(picPathAll))
                     {
                         tip = Language.LoadStrByName("FileLoadFailed");
                         Global.ToolTipMessage.Show(tip, this, this.Width / 2 - tip.Length / 2, this.Height / 2, Global.ToolTipMessageSec2);
@@ -215,8 +215,8 @@ namespace ZMM100UPTOOL.UI
                     FileStream fs = new FileStream(picPathAll, FileMode.Open, FileAccess.Read, FileShare.Read);
                     BinaryReader br = new BinaryReader(fs);
                     MemoryStream ms = new MemoryStream(br.ReadBytes((int)fs.Length));
-                    Image image = Image.FromStream(ms);
                     fs.Close();
+                    Image image = Image.FromStream(ms);
                     if (image.Width > pb_image.Width || image.Height > pb_image.Height)
                     {
                         pb_image.SizeMode = PictureBoxSizeMode.Zoom;
@@ -225,6 +225,7 @@ namespace ZMM100UPTOOL.UI
                     {
                         pb_image.SizeMode = PictureBoxSizeMode.CenterImage;
                     }
+                    if (pb_image.Image != null) pb_image.Image.Dispose();
                     pb_image.Image = image;
                     lbl_picSize.Text = Language.LoadStrByName("Size") + image.Width + "*" + image.Height;
                     FileInfo fi = new FileInfo(picPathAll);
@@ -278,11 +279,11 @@ namespace ZMM100UPTOOL.UI
             if (e.Item.Checked)
             {
                 String fileName = lsv_preparam.FocusedItem.SubItems[3].Text;
-                TelnetUPGetPictureFile(fileName);
+                string getState = TelnetUPGetPictureFile(fileName);
                 string changedPictemp = Global.DeInfo.TftpCFG[0].RootPath + "\\" + fileName.Replace("/", "\\");
                 string tmpExt = Path.GetExtension(changedPictemp);
                 OpenFileDialog openFileDialog = new OpenFileDialog();
-                if (openFileDialog.ShowDialog() == DialogResult.OK)
+                if (getState.Equals("0") && openFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     string tmpExt2 = Path.GetExtension(openFileDialog.FileName);
                     if (tmpExt2.Equals(tmpExt))
@@ -292,14 +293,14 @@ namespace ZMM100UPTOOL.UI
                             FileStream fs = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                             BinaryReader br = new BinaryReader(fs);
                             MemoryStream ms = new MemoryStream(br.ReadBytes((int)fs.Length));
-                            Image image = Image.FromStream(ms);
                             fs.Close();
+                            Image image = Image.FromStream(ms);
 
                             FileStream fs1 = new FileStream(changedPictemp, FileMode.Open, FileAccess.Read, FileShare.Read);
                             BinaryReader br1 = new BinaryReader(fs1);
                             MemoryStream ms1 = new MemoryStream(br1.ReadBytes((int)fs1.Length));
-                            Image image1 = Image.FromStream(ms1);
                             fs1.Close();
+                            Image image1 = Image.FromStream(ms1);
                             if (image.Width == image1.Width && image.Height == image1.Height)
                             {
                                 e.Item.SubItems[2].Text = openFileDialog.FileName;

@@ -11,7 +11,7 @@ namespace ZMM100UPTOOL.UI
     {
         private const int CS_DROPSHADOW = 0x20000;
         private System.ComponentModel.IContainer components = null;
-        private static Bitmap image = null;
+        private Bitmap image = null;
         private Label lbl_picInfo;
         private Label lbl_picName;
         private Label lbl_picSize;

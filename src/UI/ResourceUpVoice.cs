@@ -106,6 +106,7 @@ namespace ZMM100UPTOOL.UI
                             {
                                 string strS = Language.LoadStrByName("DevNoConnect");
                                 Global.ToolTipMessage.Show(strS, this, this.Width / 2 - strS.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
+                                treeView1.EndUpdate();
                                 return;
                             }
                             WaitFormService.CreateWaitFormEX(Global.MainFormSize, Global.MainFormLocation, this, Language.LoadStrByName("DataLoading"), Language.LoadStrByName("LoadingDirectory"));
@@ -125,6 +126,7 @@ namespace ZMM100UPTOOL.UI
                             {
                                 Thread.Sleep(Global.SleepSeconds);
                                 WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("LoadingDirectoryFailed"), 1);
+                                treeView1.EndUpdate();
                                 return;
                             }
 
@@ -185,6 +187,7 @@ namespace ZMM100UPTOOL.UI
                         {
                             string strS = Language.LoadStrByName("DevNoConnect");
                             Global.ToolTipMessage.Show(strS, this, this.Width / 2 - strS.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
+                            treeView1.EndUpdate();
                             return;
                         }
                         WaitFormService.CreateWaitFormEX(Global.MainFormSize, Global.MainFormLocation, this, Language.LoadStrByName("DataLoading"), Language.LoadStrByName("LoadingDirectory"));
@@ -199,6 +202,7 @@ namespace ZMM100UPTOOL.UI
                             {
                                 Thread.Sleep(Global.SleepSeconds);
                                 WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("RestoreIng"), Language.LoadStrByName("CompressedPackageError"), 1);
+                                treeView1.EndUpdate();
                                 return;
                             }
 
@@ -357,8 +361,9 @@ namespace ZMM100UPTOOL.UI
                 {
                     Label lb = (Label)c;
                     lb.Visible = false;   //此处有图片的地方使用的是label，因此将label隐藏。   
+                    using (SolidBrush brush = new SolidBrush(lb.ForeColor))
                     e.Graphics.DrawString(lb.Text, lb.Font,
-                        new SolidBrush(lb.ForeColor),
+                        brush,
                         new RectangleF(lb.Left - pb.Left,   //重绘label  
                             lb.Top - pb.Top, lb.Width + 30, lb.Height));
                 }
@@ -529,7 +534,7 @@ namespace ZMM100UPTOOL.UI
             {           
                 SaveLog.WriteLog2File(Program.GetLogPath(), "bt_voiceUp_Click()>>>" + ex.ToString());
                 Thread.Sleep(Global.SleepSeconds);
-                WaitFormService.SetWaitFormCaptionEX("", "", 2);
+                WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("DataProcessing"), Language.LoadStrByName("Failed"), 1);
             }
         }
          /// <summary>
@@ -629,7 +634,7 @@ namespace ZMM100UPTOOL.UI
             {
                 SaveLog.WriteLog2File(Program.GetLogPath(), "bt_voicePackUp_Click()>>>" + ex.ToString());
                 Thread.Sleep(Global.SleepSeconds);
-                WaitFormService.SetWaitFormCaptionEX("", "", 2);
+                WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("DataProcessing"), Language.LoadStrByName("UpFailed"), 1);
             }
         }
 
@@ -669,6 +674,7 @@ namespace ZMM100UPTOOL.UI
                                         {
                                             string strS = Language.LoadStrByName("DevNoConnect");
                                             Global.ToolTipMessage.Show(strS, this, this.Width / 2 - strS.Length / 2, this.Height / 2, Global.ToolTipMessageSec);
+                                            treeView1.EndUpdate();
                                             return;
                                         }
                                         WaitFormService.CreateWaitFormEX(Global.MainFormSize, Global.MainFormLocation, this, Language.LoadStrByName("DataLoading"), Language.LoadStrByName("LoadingDirectory"));
@@ -689,6 +695,7 @@ namespace ZMM100UPTOOL.UI
                                         {
                                             Thread.Sleep(Global.SleepSeconds);
                                             WaitFormService.SetWaitFormCaptionEX(Language.LoadStrByName("DataLoading"), Language.LoadStrByName("LoadingDirectoryFailed"), 1);
+                                            treeView1.EndUpdate();
                                             return;
                                         }
 

@@ -97,7 +97,7 @@ namespace ZMM100UPTOOL.UI
                     KeyD.Clear();
                     foreach (string str in keyList)
                     {
-                        string[] strkey = str.Split('=');
+                        string[] strkey = str.Split(new char[] { '=' }, 2);
                         if (strkey.Length < 2)
                         {
                             continue;
@@ -185,7 +185,7 @@ namespace ZMM100UPTOOL.UI
                                 lsv_preparam.Items.Clear();
                                 foreach (string str in keyList)
                                 {
-                                    string[] strkey = str.Split('=');
+                                    string[] strkey = str.Split(new char[] { '=' }, 2);
                                     if (strkey.Length < 2)
                                     {
                                         continue;
@@ -350,6 +350,8 @@ namespace ZMM100UPTOOL.UI
                 liItem.Checked = false;
             }
             txtTextBox.Parent.Controls.Remove(txtTextBox); //removes the TextBox by using the Parent Control
+            txtTextBox.LostFocus -= Txt_Blur;
+            txtTextBox.Dispose();
         }
 
         private void lsv_preparam_ItemChecked(object sender, ItemCheckedEventArgs e)

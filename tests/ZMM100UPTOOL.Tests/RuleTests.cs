@@ -204,6 +204,12 @@ namespace ZMM100UPTOOL.Tests
                 Helpers.ChooseNext(small);
                 lv.Items[0].Checked = true;
                 Assert.Equal(string.Format(refused, new System.Drawing.Size(16, 8)), Kit.Tip());
+                // a .bmp that is no picture is refused, and the file is not left open
+                File.WriteAllText(dir + "/broken.bmp", "not a picture");
+                Helpers.ChooseNext(dir + "/broken.bmp");
+                lv.Items[0].Checked = true;
+                Assert.Equal(Kit.Str("SelectedFileNotConformity"), Kit.Tip());
+                new FileStream(dir + "/broken.bmp", FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
                 Assert.Equal(0, lv.CheckedItems.Count);
             });
         }
@@ -288,6 +294,7 @@ namespace ZMM100UPTOOL.Tests
             string firm = Kit.TempDir("firm") + "/mtdblock";
             Helpers.Bmp(Directory.CreateDirectory(firm + "/bmp").FullName + "/logo.bmp", 16, 8);
             Helpers.Wav(firm + "/wav/0.wav", 0x40);
+            Helpers.Wav(firm + "/wav/sub/1.wav", 0x41);
             Kit.Ui(() =>
             {
                 MainForm main = Kit.OpenMain();
@@ -300,8 +307,12 @@ namespace ZMM100UPTOOL.Tests
                     Assert.Equal(Kit.Str("FirmDirectoryPath"), Kit.Tip());
                     Assert.Empty(nodes());
 
-                    // device files with no listing cached: the listing is fetched, the local folder chosen before stays
+                    // a local firmware folder is listed two levels deep
                     Kit.ChooseDir(f, "myds_firmPath", firm);
+                    Assert.Equal(new[] { firm + "/wav/sub/1.wav" },
+                        tree.Nodes[firm + "/wav"].Nodes[firm + "/wav/sub"].Nodes.Cast<TreeNode>().Select(n => n.Name));
+
+                    // device files with no listing cached: the listing is fetched, the local folder chosen before stays
                     Global.DevFirmPath.Clear();
                     Helpers.Press(Kit.Get<myRadioButton>(f, "myrb_deviceSel"));
                     Assert.Contains("mtdblock/options.cfg", nodes());
@@ -317,6 +328,12 @@ namespace ZMM100UPTOOL.Tests
                     Kit.ChooseDir(f, "myds_firmPath", firm);
                     Helpers.Press(Kit.Get<myRadioButton>(f, "myrb_pictureSel"));
                     Assert.Equal(new[] { firm + "/bmp" }, nodes());
+
+                    // the local folder gone: "all files" reports it and leaves the tree working
+                    Directory.Delete(firm, true);
+                    Helpers.Press(Kit.Get<myRadioButton>(f, "myrb_freeSel"));
+                    Assert.Equal(Kit.Str("FileLoadFailed"), Kit.Tip());
+                    Assert.Equal(0, Kit.Get<int>(tree, "update_stack"));
                 });
             });
         }

@@ -73,6 +73,11 @@ namespace ZMM100UPTOOL.UI.MyTool
                     label1.Text = contextMenuStrip1.Items[value].Text;
                     _textSign = contextMenuStrip1.Items[value].Tag.ToString();
                 }
+                else
+                {
+                    label1.Text = string.Empty;
+                    _textSign = string.Empty;
+                }
             }
         }
     }
